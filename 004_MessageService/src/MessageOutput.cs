@@ -143,8 +143,18 @@ namespace MessageService
  
         }
         
+        public static System.Windows.Forms.DialogResult ShowDialog(Form onwer, string id)
+        {
+            return ShowDialog(onwer, id, null);
+        }
+
+        public static string GetMessageById(string id)
+        {
+            return GetMessageById(id, (string[])null);
+        }
+
         //レコードIDからメッセージを取得
-        public static string GetMessageById(string id, string[] param)
+        public static string GetMessageById(string id, params string[] param)
         {
             // The XML is read on the first call only, and the table is then reused for the rest of
             // the process.

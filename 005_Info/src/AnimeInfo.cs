@@ -26,6 +26,7 @@ namespace Info
 		public AdornInfo adorn = new AdornInfo();
 		public EffectInfo effect = new EffectInfo();
 		public TrackInfo track = new TrackInfo();
+		public TextInfo text = new TextInfo();
 
 		public byte[] buffer;
 		public int frameCount;
@@ -72,6 +73,11 @@ namespace Info
 			{
 				adorn.image.Dispose();
 				adorn.image = null;
+			}
+			if (text.image != null)
+			{
+				text.image.Dispose();
+				text.image = null;
 			}
 		}
 

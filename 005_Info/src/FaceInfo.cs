@@ -17,6 +17,9 @@ namespace Info {
 
         public int sat = DEFAULT_SAT;
         public int lum = DEFAULT_LUM;
+        /// <summary>Turn of the face in degrees, -60 to 60.</summary>
+        public int angle;
+        public float scale = 1;
     }
 
 }
