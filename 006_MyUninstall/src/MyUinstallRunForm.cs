@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using Util;
 using DataManager;
+using Data;
 
 namespace MyUninstall
 {
