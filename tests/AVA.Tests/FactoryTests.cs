@@ -4,13 +4,13 @@ using MessageService;
 using Util;
 using Xunit;
 
-namespace AVA.Tests
+namespace AvaTests
 {
     public class FactoryTests
     {
         public FactoryTests()
         {
-            Config.CreateConfig(AppDomain.CurrentDomain.BaseDirectory);
+            TestProgram.Start();
         }
 
         [Fact]
