@@ -14,6 +14,13 @@ namespace AvaTests
     {
         public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
 
+        static TestProgram()
+        {
+            // WinForms starts before OpenCV, as in AVA.exe: OpenCV's GTK 3 loaded first makes
+            // WinForms' GTK 2 abort the process.
+            new System.Windows.Forms.Control().Dispose();
+        }
+
         public static void Start()
         {
             Config.CreateConfig(Folder);
@@ -23,6 +30,25 @@ namespace AvaTests
         public static string NewId()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+    }
+}
+
+namespace AvaTests
+{
+    /// <summary>The stand-in content server, hosted in the test process on the port of App.config.</summary>
+    public static class TestServer
+    {
+        private static bool started;
+
+        public static void Start()
+        {
+            TestProgram.Start();
+            if (!started)
+            {
+                ContentServer.Server.Start(18765);
+                started = true;
+            }
         }
     }
 }
