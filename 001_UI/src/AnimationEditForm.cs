@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
 using UserControls;
+using ButtonLabel = UserControls.ButtonLabel;
 using MessageService;
 namespace UI
 {

@@ -631,5 +631,49 @@ namespace UI
 
 
         #endregion
+
+        private UserControls.ButtonLabel lblNewAnime;
+        private System.Windows.Forms.PictureBox picEveryone;
+        private UserControls.ButtonLabel btnLogOff;
+        private System.Windows.Forms.Panel plnLogin;
+        private System.Windows.Forms.PictureBox picLoginText;
+        private System.Windows.Forms.PictureBox btnRememberPassword;
+        private System.Windows.Forms.PictureBox btnAutoLogin;
+        private System.Windows.Forms.PictureBox picRememberPassword;
+        private System.Windows.Forms.PictureBox picAutoLogin;
+        private UserControls.ButtonLabel btnRegister;
+        private UserControls.ButtonLabel btnLogin;
+        private UserControls.FixFontLabel lblLoginErrorInfo;
+        private System.Windows.Forms.ComboBox cmbUserId;
+        private System.Windows.Forms.CheckBox chkRememberPassword;
+        private System.Windows.Forms.CheckBox chkAutoLogin;
+        private System.Windows.Forms.TextBox txtPass;
+        private UserControls.FixFontLabel lblPassWord;
+        private UserControls.FixFontLabel lblUser;
+        private System.Windows.Forms.PictureBox picUser;
+        private UserControls.FixFontLabel lblUserName;
+        private System.Windows.Forms.Panel pnlTitle;
+        private UserControls.ButtonLabel btnMenu;
+        private UserControls.ButtonLabel btnMinimized;
+        private UserControls.ButtonLabel btnClose;
+        private System.Windows.Forms.ContextMenuStrip menuTitle;
+        private System.Windows.Forms.ToolStripMenuItem menuItemSet;
+        private System.Windows.Forms.ToolStripMenuItem menuItemHelp;
+        private System.Windows.Forms.ToolStripMenuItem menuItemAbout;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem menuItemPlay;
+        private System.Windows.Forms.ToolStripMenuItem menuItemEdit;
+        private System.Windows.Forms.ToolStripMenuItem menuItemDel;
+        private System.Windows.Forms.ToolStripMenuItem menuItemExport;
+        private System.Windows.Forms.NotifyIcon notifyIcon1;
+        private System.Windows.Forms.ContextMenuStrip menuNotify;
+        private System.Windows.Forms.ToolStripMenuItem menuItemClose;
+        private UserControls.PageControl pageControl1;
+        private UserControls.AnimationItemsView animationItemsView1;
+        private System.Windows.Forms.PictureBox picUrl;
+        private System.Windows.Forms.Panel pnlLogged;
+        private UserControls.ButtonLabel btnAppDownload;
+        private UserControls.ButtonLabel btnUserHome;
+        private System.Windows.Forms.PictureBox picTxtA;
     }
 }

@@ -9,6 +9,7 @@ using Services;
 using Services.Manager;
 using UI.Properties;
 using UserControls;
+using ButtonLabel = UserControls.ButtonLabel;
 using Util;
 
 namespace UI

@@ -445,7 +445,7 @@ namespace UI
 
         private string DownLoad(DataManager.Bean.AdornInfo info)
         {
-            string downLoadSavePath = Config.GetConfig().GetAdornPath(LoginUserManager.getInstance().getUserId()) + info.adornGroupId;
+            string downLoadSavePath = Config.GetConfig().GetAdornPath(LoginUserManager.getInstance().getUserId()) + info.adornGroupId + Constants.SLASH + info.id;
             string resultStr = "";
             HttpServices.HttpServiceManager.ApiDownloadTargetInfo downInfo = new HttpServices.HttpServiceManager.ApiDownloadTargetInfo();
             HttpServices.HttpServiceManager.ApiIsGoldEnoughInfo isGoldInfo = new HttpServices.HttpServiceManager.ApiIsGoldEnoughInfo();

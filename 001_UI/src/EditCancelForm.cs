@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Util;
 using UserControls;
+using ButtonLabel = UserControls.ButtonLabel;
 using Services.Manager;
 using MessageService;
 

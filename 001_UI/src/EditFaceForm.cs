@@ -48,7 +48,7 @@ namespace UI
                 {
                     // A new GUID name per import keeps temp files from colliding. TrimEnd stops a
                     // doubled backslash when the temp path already ends with one.
-                    string fileName = Path.GetTempPath().TrimEnd("\\".ToCharArray()) + "\\" + Guid.NewGuid().ToString() + ".jpg";
+                    string fileName = Path.GetTempPath().TrimEnd(Constants.SLASH.ToCharArray()) + Constants.SLASH + Guid.NewGuid().ToString() + ".jpg";
                     // A face from the special pre-made image is stored as it is, with no resizing
                     // or face detection, and the method returns here.
                     if (ManyuImgChecker.CheckManyUImg(dialog.FileName))

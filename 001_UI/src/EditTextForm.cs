@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using UserControls;
+using ButtonLabel = UserControls.ButtonLabel;
 using Info;
 using Services.Manager;
 using Factory;

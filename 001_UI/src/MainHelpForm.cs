@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Util;
-using Services.Helper;
 using UserControls;
 using MessageService;
 using AutoUpdate;

@@ -6,6 +6,7 @@ namespace UI
     using Util;
     using MessageService;
     using UserControls;
+    using ButtonLabel = UserControls.ButtonLabel;
     using UI.Properties;
 
     /// <summary>

@@ -296,7 +296,7 @@ namespace UI
                 character.id = info.id;
                 character.name = info.name;
                 character.sortOrder = info.sortOrder;
-                character.previewPath = path + "\\" + info.previewImgName;
+                character.previewPath = path + Constants.SLASH + info.previewImgName;
                 character.version = version;
                 var ret = programService.InsertCharacterInfo(character, db);
                 if (ret)
@@ -308,7 +308,7 @@ namespace UI
                         motion.deadLine = item.deadLine;
                         motion.id = item.id;
                         motion.name = item.name;
-                        motion.previewPath = Config.GetConfig().GetCharacterPath(userId) + info.id + "\\" + item.previewImgName;
+                        motion.previewPath = Config.GetConfig().GetCharacterPath(userId) + info.id + Constants.SLASH + item.previewImgName;
                         motion.price = item.price;
                         motion.sortOrder = item.sortOrder;
                         // The timestamp is in 100-nanosecond ticks since year 0001, local time.
@@ -336,7 +336,7 @@ namespace UI
                 adornGroup.id = info.id;
                 adornGroup.name = info.name;
                 adornGroup.sortOrder = info.sortOrder;
-                adornGroup.previewPath = path + "\\" + info.previewImgName;
+                adornGroup.previewPath = path + Constants.SLASH + info.previewImgName;
                 adornGroup.version = version;
                 var ret = programService.InsertAdornGroupInfo(adornGroup, db);
                 if (ret)
@@ -348,7 +348,7 @@ namespace UI
                         adorn.deadLine = item.deadLine;
                         adorn.id = item.id;
                         adorn.name = item.name;
-                        adorn.previewPath = Config.GetConfig().GetAdornPath(userId) + info.id + "\\" + item.previewImgName;
+                        adorn.previewPath = Config.GetConfig().GetAdornPath(userId) + info.id + Constants.SLASH + item.previewImgName;
                         adorn.price = item.price;
                         adorn.sortOrder = item.sortOrder;
                         adorn.updateTime = DateTime.Now.Ticks;

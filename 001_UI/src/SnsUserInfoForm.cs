@@ -1,7 +1,6 @@
 namespace UI
 {
     using DataManager.Bean;
-    using DataManager.StcData;
     using MessageService;
     using Services;
     using Services.Manager;

@@ -18,6 +18,8 @@ using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Management;
 using System.Collections.Generic;
+using MotionInfo = Info.MotionInfo;
+using AdornInfo = Info.AdornInfo;
 namespace Services.Manager
 {
     public class AnimeManager
@@ -265,6 +267,8 @@ namespace Services.Manager
                 mAnimeInfo.face.path = info.path;
                 mAnimeInfo.face.sat = info.sat;
                 mAnimeInfo.face.lum = info.lum;
+                mAnimeInfo.face.angle = info.angle;
+                mAnimeInfo.face.scale = info.scale;
                 if (!"".Equals(info.id))
                 {
                     mAnimeInfo.face.image = CutFaceRect(mAnimeInfo.motion, info.path);
@@ -387,7 +391,7 @@ namespace Services.Manager
         /// and keeps the current adornment. The same id returns true without reloading, and an
         /// empty id clears the adornment.
         /// </summary>
-        public bool SetAdornInfo(AdornInfo info)
+        public bool SetAdorn(AdornInfo info)
         {
             if (mAnimeInfo != null)
             {
@@ -431,6 +435,55 @@ namespace Services.Manager
             {
                 mAnimeInfo.effect.value = effect;
             }
+        }
+
+        /// <summary>
+        /// Takes info as the caption layer and renders its balloon with the caption at its scale;
+        /// the default id clears the layer.
+        /// </summary>
+        public void SetText(TextInfo info)
+        {
+            if (mAnimeInfo != null)
+            {
+                if (mAnimeInfo.text.image != null)
+                {
+                    mAnimeInfo.text.image.Dispose();
+                    mAnimeInfo.text.image = null;
+                }
+                mAnimeInfo.text = info;
+                info.image = TextFactory.TEXT_DEFAULT.Equals(info.id) ? null : MakeTextImage(info);
+            }
+        }
+
+        /// <summary>
+        /// The balloon image scaled by info.scale, with the caption in its text area in the
+        /// largest size up to 14 points that fits.
+        /// </summary>
+        private Bitmap MakeTextImage(TextInfo info)
+        {
+            FileStream fs = new FileStream(info.path, FileMode.Open);
+            Image balloon = Image.FromStream(fs);
+            Bitmap bmp = new Bitmap(Math.Max(1, (int)(balloon.Width * info.scale)), Math.Max(1, (int)(balloon.Height * info.scale)));
+            Graphics g = Graphics.FromImage(bmp);
+            g.DrawImage(balloon, 0, 0, bmp.Width, bmp.Height);
+            balloon.Dispose();
+            fs.Close();
+            RectangleF area = new RectangleF(info.locatePoint.X * info.scale, info.locatePoint.Y * info.scale, info.realWidth * info.scale, info.realHeight * info.scale);
+            string fontName = "".Equals(info.font) ? FontFamily.GenericSansSerif.Name : info.font;
+            float size = 14 * info.scale;
+            Font font = new Font(fontName, size);
+            while (size > 1 && g.MeasureString(info.text, font, (int)area.Width).Height > area.Height)
+            {
+                font.Dispose();
+                size -= 0.5f;
+                font = new Font(fontName, size);
+            }
+            SolidBrush brush = new SolidBrush(Color.FromArgb(255, Color.FromArgb(int.Parse(info.textColor))));
+            g.DrawString(info.text, font, brush, area);
+            brush.Dispose();
+            font.Dispose();
+            g.Dispose();
+            return bmp;
         }
 
         public void SetTouchKubun(int kubun)
@@ -814,10 +867,14 @@ namespace Services.Manager
                     float degree = (float)Math.Atan2((float)(moveFace.rightTopY - moveFace.leftTopY) * matrix.Elements[0]
                             * mAnimeInfo.motion.scale, (moveFace.rightTopX - moveFace.leftTopX) * matrix.Elements[3]
                             * mAnimeInfo.motion.scale);
-                    int width1 = (int)(faceMap.Width * matrix.Elements[0] * mAnimeInfo.motion.scale);
-                    int height1 = (int)(faceMap.Height * matrix.Elements[3] * mAnimeInfo.motion.scale);
+                    int width1 = (int)(faceMap.Width * matrix.Elements[0] * mAnimeInfo.motion.scale * mAnimeInfo.face.scale);
+                    int height1 = (int)(faceMap.Height * matrix.Elements[3] * mAnimeInfo.motion.scale * mAnimeInfo.face.scale);
                     Bitmap faceMapTmp1 = new Bitmap(faceMap, width1, height1);
-                    Bitmap faceMapTmp2 = UtilFunc.Rotate(faceMapTmp1, degree * 180 / Math.PI);
+                    Bitmap faceMapTmp2 = UtilFunc.Rotate(faceMapTmp1, degree * 180 / Math.PI + mAnimeInfo.face.angle);
+                    // The face's own scale and angle keep the centre of the box the quad alone gives.
+                    double cos = Math.Abs(Math.Cos(degree)) / mAnimeInfo.face.scale, sin = Math.Abs(Math.Sin(degree)) / mAnimeInfo.face.scale;
+                    x += (int)(width1 * cos + height1 * sin - faceMapTmp2.Width) / 2;
+                    y += (int)(width1 * sin + height1 * cos - faceMapTmp2.Height) / 2;
                     resultGraphics.DrawImage(faceMapTmp2, new Rectangle(x, y, faceMapTmp2.Width, faceMapTmp2.Height), 0, 0,
                             faceMapTmp2.Width, faceMapTmp2.Height, GraphicsUnit.Pixel, effectAttr);
 
@@ -841,6 +898,15 @@ namespace Services.Manager
                         new Rectangle((int)mAnimeInfo.adorn.translateX, (int)mAnimeInfo.adorn.translateY,
                                 (int)(mAnimeInfo.adorn.image.Width * mAnimeInfo.adorn.scale), (int)(mAnimeInfo.adorn.image.Height * mAnimeInfo.adorn.scale)), 0, 0,
                         mAnimeInfo.adorn.image.Width, mAnimeInfo.adorn.image.Height, GraphicsUnit.Pixel, effectAttr);
+            }
+
+            // The caption balloon, already at its scale, turned by its angle and centred on the stage.
+            if (mAnimeInfo.text.image != null)
+            {
+                Bitmap textMap = UtilFunc.Rotate(mAnimeInfo.text.image, mAnimeInfo.text.angle);
+                resultGraphics.DrawImage(textMap, new Rectangle((MAX_WIDTH - textMap.Width) / 2, (MAX_HEIGHT - textMap.Height) / 2,
+                        textMap.Width, textMap.Height), 0, 0, textMap.Width, textMap.Height, GraphicsUnit.Pixel, effectAttr);
+                textMap.Dispose();
             }
 
             // The selection frame follows the motion while it is selected or while a path is being
@@ -997,6 +1063,7 @@ namespace Services.Manager
             mAnimeInfo.effect = new EffectInfo();
             mAnimeInfo.adorn = new AdornInfo();
             mAnimeInfo.track = new TrackInfo();
+            mAnimeInfo.text = new TextInfo();
             InitAnimePoint();
         }
 
@@ -1065,6 +1132,8 @@ namespace Services.Manager
                 // MoveTo needs an existing parent and an absent target, hence the Delete above and
                 // this Create.
                 dirSave.Parent.Create();
+                // Mono's MoveTo trusts the existence seen before dirTemp.Create(), so look again.
+                dirTemp.Refresh();
                 dirTemp.MoveTo(savePath);
 
                 LocalAnimeInfo localInfo = new LocalAnimeInfo();
@@ -1171,8 +1240,8 @@ namespace Services.Manager
         [Flags]
         public enum ExportMode
         {
-            Mp4 = 0x1,
-            Gif = 0x2,
+            MP4 = 0x1,
+            GIF = 0x2,
         }
         /// <summary>
         /// Returns an empty string on success or the exception message on failure. Each call works
@@ -1180,7 +1249,7 @@ namespace Services.Manager
         /// </summary>
         public string ExportAnime(ExportParameter parameter)
         {
-            string TempPath = System.IO.Path.GetTempPath().TrimEnd("\\".ToCharArray()) + "\\" + Guid.NewGuid().ToString() + "\\";
+            string TempPath = System.IO.Path.GetTempPath().TrimEnd("\\".ToCharArray()) + Constants.SLASH + Guid.NewGuid().ToString() + Constants.SLASH;
             List<Bitmap> listBmp = null;
             int frameRate;
             try
@@ -1197,7 +1266,7 @@ namespace Services.Manager
                     frameRate = 1000 / mAnimeInfo.delays[0];
                 }
 
-                if ((parameter.mode & ExportMode.Gif) == ExportMode.Gif)
+                if ((parameter.mode & ExportMode.GIF) == ExportMode.GIF)
                 {
                     // File.Delete does not throw for a missing file, so an earlier export with the
                     // same name is simply replaced.
@@ -1205,7 +1274,7 @@ namespace Services.Manager
                     ExportToGif(TempPath, parameter.FilePath + "\\" + mAnimeInfo.name + ".gif", listBmp, frameRate);
                 }
 
-                if ((parameter.mode & ExportMode.Mp4) == ExportMode.Mp4)
+                if ((parameter.mode & ExportMode.MP4) == ExportMode.MP4)
                 {
                     File.Delete(parameter.FilePath + "\\" + mAnimeInfo.name + ".mp4");
                     ExportToMp4(TempPath, parameter.FilePath + "\\" + mAnimeInfo.name + ".mp4", listBmp, frameRate);
@@ -1461,6 +1530,8 @@ namespace Services.Manager
             info.adorn = mAnimeInfo.adorn;
             // track
             info.track = mAnimeInfo.track;
+            // text
+            info.text = mAnimeInfo.text;
             // avabuffer
             info.buffer = mAnimeInfo.buffer;
             // avagif

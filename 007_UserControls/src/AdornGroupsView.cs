@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Drawing.Drawing2D;
 using DataManager.Bean;
-using Services.Utils;
-using Services.Control;
 namespace UserControls
 {
     /// <summary>
@@ -18,7 +16,7 @@ namespace UserControls
         /** 右ボタンイベント **/
         private const int BTN_RIGHT = 1;
         /** アイテム数 **/
-        private const int MAX_COUNT = 4;
+        private const int MAX_COUNT = 3;
         /// <summary>
         /// アイテム数
         /// </summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DataManager.Bean;
 using System.Runtime.CompilerServices;
 using Info;
-using Services.Interface;
 using Factory;
 using DataManager;
 namespace UserControls

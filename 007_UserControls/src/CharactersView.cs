@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Drawing.Drawing2D;
 using DataManager.Bean;
-using Services.Utils;
-using Services.Control;
 
 namespace UserControls
 {

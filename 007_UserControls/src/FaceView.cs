@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using System.Windows;
 using DataManager;
 using DataManager.Bean;
-using DataManager.Bean.bind;
 using System.Runtime.CompilerServices;
 using Info;
 using Factory;
-using Services.Interface;
 using MessageService;
 using System.Drawing.Drawing2D;
 

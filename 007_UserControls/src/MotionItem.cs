@@ -6,7 +6,6 @@ using DataManager.Bean;
 using Factory;
 using System.IO;
 using Services.Manager;
-using Info;
 namespace UserControls
 {
     public partial class MotionItem : UserControl

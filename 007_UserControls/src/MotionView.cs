@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Info;
-using Execution;
-using Services.ServiceInterface;
 using DataManager.Bean;
 using System.Media;
 

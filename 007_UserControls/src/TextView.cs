@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Info;
 using System;
 using System.Windows.Forms;
-using Execution;
 
 namespace UserControls
 {

@@ -1,6 +1,6 @@
 namespace UI
 {
-    partial class MainHelpForm
+    partial class MainAboutForm
     {
         /// <summary>
         /// 必要なデザイナー変数です。
@@ -28,7 +28,6 @@ namespace UI
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UI.MainHelpForm));
             this.panelTitle = new System.Windows.Forms.Panel();
             this.btnClose = new UserControls.ButtonLabel();
             this.panelTitle.SuspendLayout();
@@ -63,18 +62,17 @@ namespace UI
             this.btnClose.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
-            // MainHelpForm
+            // MainAboutForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.Window;
-            this.BackgroundImage = global::UI.Properties.Resources.r_pic_help_bg;
+            this.BackgroundImage = global::UI.Properties.Resources.r_about_bg;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.ClientSize = new System.Drawing.Size(316, 304);
             this.Controls.Add(this.panelTitle);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Name = "MainHelpForm";
+            this.Name = "MainAboutForm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TitleCtrl = this.panelTitle;

@@ -2,21 +2,18 @@ using System;
 using System.Windows.Forms;
 
 using Util;
-using Services.Helper;
-using UserControls;
 using MessageService;
-using AutoUpdate;
 
 namespace UI
 {
-    public partial class MainHelpForm : BaseForm
+    public partial class MainAboutForm : BaseForm
     {
 
-		public MainHelpForm()
+		public MainAboutForm()
 		{
 			InitializeComponent();
 			FormControlsSetting.SetFormControls(this, this.Name + ".xml");
-			this.Text = MessageOutput.GetMessageById(MessageOutput.M032);
+			this.Text = MessageOutput.GetMessageById(MessageOutput.M033);
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)
