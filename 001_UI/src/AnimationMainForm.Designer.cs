@@ -252,9 +252,9 @@ namespace UI
             // lblLoginErrorInfo
             // 
             this.lblLoginErrorInfo.Font = new System.Drawing.Font("NSimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lblLoginErrorInfo.Location = new System.Drawing.Point(66, 28);
+            this.lblLoginErrorInfo.Location = new System.Drawing.Point(66, 27);
             this.lblLoginErrorInfo.Name = "lblLoginErrorInfo";
-            this.lblLoginErrorInfo.Size = new System.Drawing.Size(160, 12);
+            this.lblLoginErrorInfo.Size = new System.Drawing.Size(160, 17);
             this.lblLoginErrorInfo.TabIndex = 25;
             // 
             // cmbUserId

@@ -120,7 +120,7 @@ namespace UI
             this.lblName.ForeColor = System.Drawing.Color.White;
             this.lblName.Location = new System.Drawing.Point(133, 58);
             this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(220, 16);
+            this.lblName.Size = new System.Drawing.Size(220, 22);
             this.lblName.TabIndex = 14;
             this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 

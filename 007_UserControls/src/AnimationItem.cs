@@ -149,7 +149,7 @@ namespace UserControls
             this.lblName.ForeColor = System.Drawing.Color.White;
             this.lblName.Location = new System.Drawing.Point(4, 13);
             this.lblName.Name = "lblName";
-            this.lblName.Size = new System.Drawing.Size(150, 15);
+            this.lblName.Size = new System.Drawing.Size(150, 16);
             this.lblName.TabIndex = 18;
             this.lblName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblName.Click += new System.EventHandler(this.lblName_Click);

@@ -19,7 +19,7 @@ namespace AvaTests
             DBCommon db = new DBCommon();
             db.Open();
             LocalAnimeInfo info = new LocalAnimeInfo();
-            info.userId = "Common";
+            info.userId = "tester";
             info.animeId = id;
             info.name = "n" + id;
             info.type = 1;
