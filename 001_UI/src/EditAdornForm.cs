@@ -430,6 +430,7 @@ namespace UI
             else
             {
                 //情报表示クラスを呼び出す
+                if (!"user cancled".Equals(result))
                 MessageOutput.ShowDialog(AnimationEditForm.CommonAnimationEditForm, result, null);
                 return false;
             }

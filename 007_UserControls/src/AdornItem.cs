@@ -218,6 +218,7 @@ namespace UserControls
 						// is then shown.
 						Bitmap bg = new Bitmap(adornInfo.previewPath);
 						picAdorn.Image = setDownLoadState(bg);
+						picAdorn.Visible = true;
 					}
 					else
 					{

@@ -374,7 +374,9 @@ namespace ContentServer
             {
                 return File.ReadAllBytes(ItemFile(item));
             }
-            using (Image image = Image.FromFile(ItemFile(item)))
+            // 32 bpp, as the client draws on its previews (an indexed image refuses a Graphics).
+            using (Image gif = Image.FromFile(ItemFile(item)))
+            using (Image image = new Bitmap(gif))
             using (MemoryStream png = new MemoryStream())
             {
                 image.Save(png, ImageFormat.Png);
