@@ -430,8 +430,11 @@ namespace UI
             else
             {
                 //情报表示クラスを呼び出す
+                // A declined purchase is no message id: nothing to show.
                 if (!"user cancled".Equals(result))
-                MessageOutput.ShowDialog(AnimationEditForm.CommonAnimationEditForm, result, null);
+                {
+                    MessageOutput.ShowDialog(AnimationEditForm.CommonAnimationEditForm, result, null);
+                }
                 return false;
             }
             return true;
