@@ -1,4 +1,3 @@
-using System.Data;
 using DataManager.Bean;
 using Mono.Data.Sqlite;
 
@@ -33,33 +32,6 @@ namespace DataManager
             {
                 return 0;
             }
-        }
-
-        /// <summary>
-        /// Null when the user's profile is not stored.
-        /// </summary>
-        public UserInfo GetUserInfo(string userId)
-        {
-            DataTable table = db.ExecuteQuery<DataTable>("SELECT * FROM UserInfo WHERE userId = @p0", userId);
-            if (table.Rows.Count == 0)
-            {
-                return null;
-            }
-            DataRow row = table.Rows[0];
-            UserInfo info = new UserInfo();
-            info.userId = RowValue.Text(row, "userId");
-            info.userName = RowValue.Text(row, "userName");
-            info.nickName = RowValue.Text(row, "nickName");
-            info.portraitPath = RowValue.Text(row, "portraitPath");
-            info.portraitUrl = new UserInfo.UrlValue();
-            info.portraitUrl.Value = RowValue.Text(row, "portraitUrl");
-            info.homePage = new UserInfo.UrlValue();
-            info.homePage.Value = RowValue.Text(row, "homePage");
-            info.gender = RowValue.Text(row, "gender");
-            info.gold = (int)RowValue.Number(row, "gold");
-            info.memorySpace = RowValue.Text(row, "memorySpace");
-            info.mail = RowValue.Text(row, "mail");
-            return info;
         }
     }
 }
