@@ -361,8 +361,9 @@ namespace UI
             // Playback stops on the first frame before returning to the edit panel.
             Manager.Stop();
             Manager.ShowFirstBitmap();
+            int lastPnl = AnimationEditForm.CommonAnimationEditForm.lastPnl;
             AnimationEditForm.CommonAnimationEditForm.SetPanel(Constants.EDIT);
-            AnimationEditForm.CommonAnimationEditForm.SetModelPanel(AnimationEditForm.CommonAnimationEditForm.lastPnl);
+            AnimationEditForm.CommonAnimationEditForm.SetModelPanel(lastPnl);
         }
         private void lblSaveAnimation_Click(object sender, System.EventArgs e)
         {

@@ -224,6 +224,12 @@ namespace AvaTests
             Assert.Null(track.points);
             // The watcher threads of both drags hand the layout back to the editor.
             Pump(1200);
+
+            // Back from the save step shows the path panel again.
+            Click(editor, "lblNext");
+            Click(Get<EditSaveForm>(editor, "animationSaveForm"), "lblGotoAnimation");
+            Assert.True(Get<Control>(editor, "pnlRecordLocus").Visible);
+            Assert.False(Get<Control>(editor, "pnlFace").Visible);
         }
 
         [Fact]
