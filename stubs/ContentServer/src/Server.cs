@@ -186,28 +186,6 @@ namespace ContentServer
             {
                 result.SetAttribute("error", "E003");
             }
-            else if (name == "mycontent")
-            {
-                foreach (XmlElement own in user.SelectNodes("own"))
-                {
-                    string type = own.GetAttribute("type");
-                    XmlElement item = Item(type, own.GetAttribute("id"));
-                    XmlElement[] sources = { (XmlElement)item.ParentNode, item };
-                    string[] names = type == "0"
-                        ? new string[] { "character", "characterId", "characterName", "characterSortOrder", "characterImage", "motionId", "motionName", "motionSortOrder", "motionImage" }
-                        : new string[] { "adorn", "adorngroupId", "adorngroupName", "adorngroupSortOrder", "adornGroupImage", "adornId", "adornName", "adornSortOrder", "adornImage" };
-                    XmlElement entry = Add(result, names[0]);
-                    for (int i = 0; i < 2; i++)
-                    {
-                        entry.SetAttribute(names[1 + i * 4], sources[i].GetAttribute("id"));
-                        entry.SetAttribute(names[2 + i * 4], sources[i].GetAttribute("name"));
-                        entry.SetAttribute(names[3 + i * 4], sources[i].GetAttribute("sortOrder"));
-                        entry.SetAttribute(names[4 + i * 4], root + "preview?type=" + type + "&id=" + sources[i].GetAttribute("id"));
-                    }
-                    Copy(entry, item, "price", "deadLine");
-                    entry.SetAttribute("remnant", own.GetAttribute("remnant"));
-                }
-            }
             else if (name == "update")
             {
                 user.SetAttribute("nickName", values["nickName"]);
