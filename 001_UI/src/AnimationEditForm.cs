@@ -894,6 +894,7 @@ namespace UI
 			{
 				EditCancelForm editCancelForm = new EditCancelForm();
 				editCancelForm.ShowDialog(this);	
+				editCancelForm.Dispose();
 			}
 
 		}
@@ -995,6 +996,7 @@ namespace UI
 		{
 			EditCancelForm editCancelForm = new EditCancelForm();
 			editCancelForm.ShowDialog(this);
+			editCancelForm.Dispose();
 		}
 		#endregion
 		
@@ -1042,6 +1044,7 @@ namespace UI
 					// the move path layout once the mode changes.
 					Manager.StartTrack();
 					System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(RecordIsOver));
+					thread.IsBackground = true;
 					thread.Start();
 				}
 

@@ -194,6 +194,12 @@ namespace UI
             else if (!string.IsNullOrEmpty(userInfo.password))
             {
                 chkRememberPassword.Checked = true;
+                chkAutoLogin.Checked = false;
+            }
+            else
+            {
+                chkRememberPassword.Checked = false;
+                chkAutoLogin.Checked = false;
             }
         }
 
@@ -308,6 +314,11 @@ namespace UI
         {
             notifyIcon1.Visible = false;
             this.Close();
+            // A cancelled close question or a hide to the tray leaves the form open.
+            if (!this.IsDisposed)
+            {
+                return;
+            }
             this.Dispose();
             Application.Exit();
         }

@@ -340,6 +340,7 @@ namespace UI
 			dBCommon.Open();
 			UserContentTableAdapter userContentTableAdapter = new UserContentTableAdapter(dBCommon);
 			userContent = userContentTableAdapter.GetUserContent(str, info.id);
+			dBCommon.Close();
 			if (userContent == null)
 			{
 				info.remainTimes = ((info.price > 0) ? (-1) : 0);
@@ -381,7 +382,9 @@ namespace UI
 			DBCommon dBCommon = new DBCommon();
 			dBCommon.Open();
 			MotionTableAdapter motionTableAdapter = new MotionTableAdapter(dBCommon);
-			return motionTableAdapter.IsNewMotion(motionId, searchTime);
+			result = motionTableAdapter.IsNewMotion(motionId, searchTime);
+			dBCommon.Close();
+			return result;
 		}
 
 		private bool IsFavorited(string motionId)
@@ -393,6 +396,7 @@ namespace UI
 			dBCommon.Open();
 			UserFavoriteTableAdapter userFavoriteTableAdapter = new UserFavoriteTableAdapter(dBCommon);
 			userFavorite = userFavoriteTableAdapter.GetUserFavorite(userId, motionId, 0);
+			dBCommon.Close();
 			result = ((userFavorite != null) ? true : false);
 			return result;
 		}
@@ -406,6 +410,7 @@ namespace UI
 			dBCommon.Open();
 			UserContentTableAdapter userContentTableAdapter = new UserContentTableAdapter(dBCommon);
 			userContent = userContentTableAdapter.GetUserContent(str, motionId);
+			dBCommon.Close();
 			if (userContent == null)
 			{
 				result = false;
@@ -728,7 +733,7 @@ namespace UI
 					info.previewPath = motionInfo.previewPath;
 					info.remainTimes = apiCharacterInfo.remnant;
 					editMotionFormService.InsertUserContentInfo(info);
-					return;
+					continue;
 				}
 				if (apiCharacterInfo.characterInsertFlag != num2 && !string.IsNullOrEmpty(HttpServiceManager.DownLoad(apiCharacterInfo.characterImage, savePath)))
 				{
@@ -823,7 +828,7 @@ namespace UI
 					info.previewPath = adornInfo.previewPath;
 					info.remainTimes = apiAdornInfo.remnant;
 					editAdornFormService.InsertUserContentInfo(info);
-					break;
+					continue;
 				}
 				if (apiAdornInfo.adornGroupInsertFlag != num2 && !string.IsNullOrEmpty(HttpServiceManager.DownLoad(apiAdornInfo.adornGroupImage, savePath)))
 				{

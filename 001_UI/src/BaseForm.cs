@@ -124,6 +124,7 @@ namespace UI
             mForm.thread = threadIdel;
             mForm.objParam = state;
             mForm.ShowDialog(this);
+            mForm.Dispose();
         }
         /// <summary>
         /// Modal dialog that starts the given thread once it is shown, cycles its images while the

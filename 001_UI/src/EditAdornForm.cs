@@ -263,6 +263,7 @@ namespace UI
             db.Open();
             UserContentTableAdapter ad = new UserContentTableAdapter(db);
             usercontent = ad.GetUserContent(userId, info.id);
+            db.Close();
             if (usercontent == null)
             {
                 //金貨制限リミット値
@@ -328,6 +329,7 @@ namespace UI
             db.Open();
             AdornTableAdapter ad = new AdornTableAdapter(db);
             result = ad.IsNewAdorn(adornId, time);
+            db.Close();
             return result;
         }
 
@@ -345,6 +347,7 @@ namespace UI
             db.Open();
             UserContentTableAdapter ad = new UserContentTableAdapter(db);
             content = ad.GetUserContent(userId, adornId);
+            db.Close();
             if (content == null)
             {
                 result = false;
@@ -400,6 +403,7 @@ namespace UI
             db.Open();
             AdornTableAdapter ad = new AdornTableAdapter(db);
             list = ad.GetAdornListByGroup(groupId); 
+            db.Close();
             return list;
         }
 
@@ -545,6 +549,7 @@ namespace UI
                     db.RollBack();
                     db.Close();
                     service.DeleteDownLoadFile(content.binPath);
+                    return MessageOutput.E007;
                 }
             }
             else

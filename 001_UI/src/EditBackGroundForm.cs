@@ -510,6 +510,18 @@ namespace UI
             openFile.Filter = "Image Files(*.bmp;*.jpg;*.jpeg;*.jpe;*.jfif;*.png)|*.bmp;*.jpg;*.jpeg;*.jpe;*.jfif;*.png";
             if (openFile.ShowDialog(AnimationEditForm.CommonAnimationEditForm) == DialogResult.OK)
             {
+                Bitmap bitmap;
+                try
+                {
+                    bitmap = new Bitmap(openFile.FileName);
+                }
+                catch (Exception)
+                {
+                    // A file that is no readable picture keeps the current one, as the face
+                    // import does.
+                    MessageService.MessageOutput.ShowDialog(AnimationEditForm.CommonAnimationEditForm, MessageService.MessageOutput.E001, null);
+                    return;
+                }
                 if (imageInfo.bitmap != null)
                 {
                     imageInfo.bitmap.Dispose();
@@ -517,7 +529,7 @@ namespace UI
                     skbZoom.Value = skbZoom.Maximum;
                 }
 
-                imageInfo.bitmap = new Bitmap(openFile.FileName);
+                imageInfo.bitmap = bitmap;
                 InitPictureData();
                 RefreshBgImage();
             }
@@ -547,6 +559,7 @@ namespace UI
 
                     temp.Dispose();
                 }
+                matrix.Dispose();
 
                 // The cropped bitmap is handed over and not disposed here.
                 Services.Manager.AnimeManager.GetInstance().SetBgImage(finalBgImage);
@@ -590,6 +603,8 @@ namespace UI
             picBackgroundImage.Image = mShowImage;
 
             g.Dispose();
+            matrix.Dispose();
+            dotLine.Dispose();
         }
     }
 }

@@ -56,6 +56,7 @@ namespace UI
 
                         Bitmap ori = ManyuImgChecker.getFaceFromManyUImg(dialog.FileName);
                         ori.Save(fileName);
+                        ori.Dispose();
 
                         bool addRet = this.faceEditService.InsFaceInfo(fileName);
                         if (addRet)
@@ -70,6 +71,7 @@ namespace UI
                     // ratio. For example, 1600x1200 becomes 800x600 and 1000x2000 becomes 400x800.
                     if (curImg.Width > EditFaceForm.PIC_MAX_SIZE || curImg.Height > EditFaceForm.PIC_MAX_SIZE)
                     {
+                        Bitmap original = curImg;
                         if(curImg.Width > curImg.Height)
                         {
                             curImg = new Bitmap(curImg, EditFaceForm.PIC_MAX_SIZE,
@@ -81,6 +83,7 @@ namespace UI
                                 (int)(EditFaceForm.PIC_MAX_SIZE * ((double)curImg.Width / (double)curImg.Height)),
                                 EditFaceForm.PIC_MAX_SIZE);
                         }
+                        original.Dispose();
                     }
                     // The scaled image is written to the temp path and released before the
                     // detector opens that file.
@@ -242,12 +245,13 @@ namespace UI
                     picBoxCurrent.Draw();
                     this.RefreshFacePictureBox();
                     // The image file is removed only after the record is deleted and the view no
-                    // longer shows it. Any exception in this method is ignored.
+                    // longer shows it.
                     File.Delete(fileName);
                 }
             }
             catch (Exception)
             {
+                MessageOutput.ShowDialog(AnimationEditForm.CommonAnimationEditForm, MessageOutput.E006, null);
             }
         }
 

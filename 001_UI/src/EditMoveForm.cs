@@ -57,6 +57,7 @@ namespace UI
         private void SetRecordingLayout()
         {
             picboxRecordLocus.Visible = false;
+            picboxRecordOver.Visible = false;
             this.picboxBeginRecording.Visible = false;
             this.btnlabRecording.Visible = true;
             this.picboxRecording.Visible = true;

@@ -183,6 +183,8 @@ namespace UI
 		{
 			initTexts();
 			SetSeekBar();
+			// OK without a new style click keeps the anime's current balloon.
+			this.clickedInfo = Manager.GetAnime().text;
 			if (!string.IsNullOrEmpty(Manager.GetAnime().text.text))
 			{
 				this.richTextBox.Text = Manager.GetAnime().text.text;
@@ -277,7 +279,8 @@ namespace UI
 
 		private void btnOk_Click(object sender, EventArgs e)
 		{
-			this.clickedInfo.text = this.richTextBox.Text.Replace("\n", "");
+			// The hint text is no caption.
+			this.clickedInfo.text = this.richTextBox.Text.Equals(EditTextForm.message) ? "" : this.richTextBox.Text.Replace("\n", "");
 			this.clickedInfo.font = this.richTextBox.Font.Name;
 			Manager.SetText(clickedInfo);
 			AnimeManager.GetInstance().ShowFirstBitmap();

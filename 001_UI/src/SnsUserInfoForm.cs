@@ -93,7 +93,7 @@ namespace UI
             this.mService = new AnimationMainFormService();
             this.mUserInfo = LoginUserManager.getInstance().userInfo;
 
-            this.txtUserName.Text = this.mUserInfo.userId;
+            this.txtUserName.Text = this.mUserInfo.userName;
 
             this.txtNickName.Text = this.mUserInfo.nickName;
 

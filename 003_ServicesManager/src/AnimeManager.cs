@@ -461,7 +461,7 @@ namespace Services.Manager
         /// </summary>
         private Bitmap MakeTextImage(TextInfo info)
         {
-            FileStream fs = new FileStream(info.path, FileMode.Open);
+            FileStream fs = new FileStream(info.path, FileMode.Open, FileAccess.Read);
             Image balloon = Image.FromStream(fs);
             Bitmap bmp = new Bitmap(Math.Max(1, (int)(balloon.Width * info.scale)), Math.Max(1, (int)(balloon.Height * info.scale)));
             Graphics g = Graphics.FromImage(bmp);
@@ -1168,8 +1168,8 @@ namespace Services.Manager
             else
             {
                 // With a path, frameIndex serves as both frame and path index, and drops to 0 when
-                // it is beyond the path.
-                if (frameIndex > mAnimeInfo.track.count)
+                // it is at or beyond the end of the path.
+                if (frameIndex >= mAnimeInfo.track.count)
                 {
                     frameIndex = 0;
                 }
@@ -1354,6 +1354,8 @@ namespace Services.Manager
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                // A frame that cannot be built fails the export instead of leaving it short.
+                throw;
             }
             finally
             {
@@ -1414,8 +1416,8 @@ namespace Services.Manager
             }
             // Stretches the clip length i (milliseconds) past 3000 by fixed multipliers, which
             // works because -loop_input repeats the images. For example, 1000 becomes 5000, 1500
-            // becomes 4500 and 2500 becomes 5000.
-            while (i <= 3000)
+            // becomes 4500 and 2500 becomes 5000. An empty clip stays 0, which no multiplier grows.
+            while (0 < i && i <= 3000)
             {
                 if (i <= 1000)
                 {
@@ -1459,6 +1461,9 @@ namespace Services.Manager
             process.StartInfo.RedirectStandardError = true;
             process.StartInfo.CreateNoWindow = true;
             process.Start();
+            // ffmpeg's progress on the redirected error stream is read as it comes, so a full pipe
+            // cannot stop ffmpeg.
+            process.BeginErrorReadLine();
             // Waits at most 10 seconds. The copy below runs after that whether or not ffmpeg has
             // finished.
             process.WaitForExit(10000);

@@ -196,7 +196,7 @@ namespace MessageService
 
             if (this.Enabled)
             {
-                Image = mNormalImage;
+                Image = mChecked && mCheckedImage != null ? mCheckedImage : mNormalImage;
             }
             else
             {

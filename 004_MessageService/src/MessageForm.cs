@@ -72,12 +72,15 @@ namespace MessageService
         public static DialogResult Show(Form onwer, string message, string title, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
         {
             MessageForm form = new MessageForm();
+            form.Text = title;
             form.lblMessage.Text = message;
             form.InitButton(icon);
             form.InitDefaultButton(defaultButton);
             form.InitIcon(icon);
             // Closing the dialog without a button returns Cancel.
-            return form.ShowDialog(onwer);
+            DialogResult result = form.ShowDialog(onwer);
+            form.Dispose();
+            return result;
         }
         private void btnOK_Click(object sender, EventArgs e)
         {

@@ -104,7 +104,8 @@ namespace MessageService
             // edits to the file are not seen.
             if (MessageDataTable == null)
             {
-                MessageDataTable = new MessageDataTable();
+                // Filled aside and kept only once complete, so a failed load is tried again.
+                MessageDataTable table = new MessageDataTable();
 
                 XmlDocument xml = new XmlDocument();
                 // With no resolver, external entities and DTDs are not fetched while the file is
@@ -118,10 +119,11 @@ namespace MessageService
                 {
                     // Each Message node must have Id and Value children; if either is missing, the
                     // indexer returns null and loading stops with an exception.
-                    MessageDataTable.AddMessageRow(
+                    table.AddMessageRow(
                         node["Id"].InnerText,
                         node["Value"].InnerText);
                 }
+                MessageDataTable = table;
             }
 
             if (param != null)

@@ -160,7 +160,8 @@ namespace MessageService
             // the process.
             if (MessageDataTable == null)
             {
-                MessageDataTable = new AVA.MessageDataTable();
+                // Filled aside and kept only once complete, so a failed load is tried again.
+                AVA.MessageDataTable table = new AVA.MessageDataTable();
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.Load(Config.GetConfig().MessagePath);
                 // The root element must be Messages. Every Message needs both Id and Value
@@ -168,8 +169,9 @@ namespace MessageService
                 XmlNodeList xmlNodeList = xmlDoc.SelectNodes("Messages/Message");
                 foreach (XmlNode xmlNode in xmlNodeList)
                 {
-                    MessageDataTable.AddMessageRow(xmlNode["Id"].InnerText,xmlNode["Value"].InnerText);
+                    table.AddMessageRow(xmlNode["Id"].InnerText,xmlNode["Value"].InnerText);
                 }                
+                MessageDataTable = table;
             }
 
             //メッセージ引数変換

@@ -583,7 +583,7 @@ namespace MyUninstall
                 this.Cursor = Cursors.WaitCursor;
                 // Order matters. User files are removed while the database is still on disk, the
                 // leftover folders next, and msiexec last. An exception in any step skips the
-                // steps after it and closes the form without a message.
+                // steps after it and is shown before the form closes.
                 if (radioAll.Checked)
                 {
                     UninstallUserFiles();                     
@@ -597,9 +597,10 @@ namespace MyUninstall
                 this.Cursor = Cursors.Default;
                 this.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Close(); 
             }
         }

@@ -117,7 +117,14 @@ namespace UserControls
 					if (System.IO.File.Exists(groupInfo.previewPath) == true) {
 						// The preview is scaled to 80 by 80 and centred in the 102 by 102 box,
 						// leaving 11 pixels on each side.
-						this.picAdornGroupItems.Image = new Bitmap(new Bitmap(groupInfo.previewPath), 80, 80);
+						// The file's bitmap is released once scaled, so the file is not held.
+						using (Bitmap preview = new Bitmap(groupInfo.previewPath)) {
+							Image old = this.picAdornGroupItems.Image;
+							this.picAdornGroupItems.Image = new Bitmap(preview, 80, 80);
+							if (old != null) {
+								old.Dispose();
+							}
+						}
 						this.picAdornGroupItems.Visible = true;
 					} else {
 						// With no preview file the box stays visible without an image, so it still
@@ -143,7 +150,7 @@ namespace UserControls
 
 		private void picAdornGroupItems_MouseLeave(object sender, System.EventArgs e)
 		{
-			this.BackgroundImage = global::UserControls.Properties.Resources.r_pic_character_back;
+			this.BackgroundImage = global::UserControls.Properties.Resources.r_pic_adorn_group_back;
 		}
 		private void picAdornGroupItems_Click(object sender, System.EventArgs e)
 		{

@@ -204,12 +204,14 @@ namespace UserControls
             {
                 //表示する項目を初期化
                 Clear();
-                // intHead is not assigned in this class, so the window follows intButtonValue
-                // alone. 0 gives 0..4 and right gives 1..5. Left gives -1..3, which isOveride
-                // moves to 0..4.
-                intStart = intHead + intButtonValue;
-                intEnd = intButtonValue + MAX_COUNT;
+                // The window starts at intHead moved one step by the pressed button, and a new
+                // list that is shorter pulls the head back first. From the head 0, right gives
+                // 1..4 and left gives -1..2, which isOveride moves to 0..3.
+                intStart = Math.Min(intHead, list.Count - MAX_COUNT) + intButtonValue;
+                intEnd = intStart + MAX_COUNT;
                 isOveride(list.Count);
+                intHead = intStart;
+                intButtonValue = 0;
                 // The slot for item i is i - intStart.
                 intSubValue = intStart;
                 for (int i = intStart; i < intEnd; i++)

@@ -195,6 +195,8 @@ namespace UserControls
 			// A null value is stored, but every child control keeps showing what it showed before.
 			if (adornInfo != null)
 			{
+				// The picture shown before is released with the preview file it holds.
+				Image old = picAdorn.Image;
 				if (adornInfo.isDownLoad)
 				{
 					if (File.Exists(adornInfo.previewPath))
@@ -227,10 +229,15 @@ namespace UserControls
 					}
 					
 				}
-				// A null deadline hides the label; otherwise only its text is replaced.
+				if (old != null)
+				{
+					old.Dispose();
+				}
+				// A null deadline hides the label; otherwise it shows the deadline.
 				if (adornInfo.deadLine != null)
 				{
 					label1.Text = adornInfo.deadLine;
+					label1.Visible = true;
 				}
 				else
 				{
@@ -312,6 +319,8 @@ namespace UserControls
 			ColorMatrix cMatrix = new ColorMatrix(EffectFactory.GetMatrix(1));
 			attr.SetColorMatrix(cMatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
 			g.DrawImage(bgImage, new Rectangle(0, 0, width, height), 0, 0, bgImage.Width, bgImage.Height, GraphicsUnit.Pixel, attr);			
+			g.Dispose();
+			attr.Dispose();
 			return bgImage;
 		}
 	}

@@ -279,7 +279,12 @@ namespace UserControls
                 // new Bitmap(path) holds the file open until disposed. Copying into a fresh bitmap
                 // and disposing the loaded one frees the preview file while the copy stays on
                 // screen.
+                Image old = picImage.Image;
                 picImage.Image = new Bitmap(bmp, bmp.Width, bmp.Height);
+                if (old != null)
+                {
+                    old.Dispose();
+                }
 
                 bmp.Dispose();
                 bmp = null;

@@ -193,8 +193,8 @@ namespace UserControls
             base.OnEnabledChanged(e);
             if (this.Enabled)
             {
-                // Re-enabling shows the normal image even when Checked is true.
-                this.Image = this.mNormalImage;
+                // Re-enabling shows the checked image again while Checked is true.
+                this.Image = mChecked && mCheckedImage != null ? this.mCheckedImage : this.mNormalImage;
                 return;
             }
 

@@ -160,6 +160,8 @@ namespace UserControls
             // showed before.
             if (info != null && info.previewPath != null)
             {
+                // The picture shown before is released with the preview file it holds.
+                Image old = picImage.Image;
                 if (System.IO.File.Exists(info.previewPath))
                 {
                     picImage.Image = new Bitmap(info.previewPath);
@@ -171,6 +173,10 @@ namespace UserControls
                     // visible, so only the frame background shows.
                     picImage.Image = null;
                     picImage.Visible = true;
+                }
+                if (old != null)
+                {
+                    old.Dispose();
                 }
             }
            

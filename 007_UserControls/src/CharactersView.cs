@@ -175,12 +175,14 @@ namespace UserControls
             else
             {
                 Clear();
-                // intHead is not assigned in this class, so the window follows intButtonValue
-                // alone. 0 gives 0..3 and right gives 1..4. Left gives -1..2, which isOveride
-                // moves back to 0..3.
-                intStart = intHead + intButtonValue;
-                intEnd = intButtonValue + MAX_COUNT;
+                // The window starts at intHead moved one step by the pressed button, and a new
+                // list that is shorter pulls the head back first. From the head 0, right gives
+                // 1..4 and left gives -1..2, which isOveride moves back to 0..3.
+                intStart = Math.Min(intHead, list.Count - MAX_COUNT) + intButtonValue;
+                intEnd = intStart + MAX_COUNT;
                 isOveride(viewCharacterList.Count);
+                intHead = intStart;
+                intButtonValue = 0;
                 // The slot is i - intStart, and intEnd - intStart is always 3, so the window lands
                 // on slots 0..2.
                 intSubValue = intStart;

@@ -111,6 +111,8 @@ namespace UserControls
             // tile; Draw must be called again.
             Bitmap bitmap = new Bitmap(picFace.Width, picFace.Height);
             Graphics g = Graphics.FromImage(bitmap);
+            // The tile drawn before is released once the new one is shown.
+            Image old = picFace.Image;
 
             // A null or empty path shows a blank tile and skips the frame images, so bitBg and
             // bitDel keep their earlier values.
@@ -123,11 +125,12 @@ namespace UserControls
                 // Throws if the file cannot be opened. The face is copied into a new 95x95 bitmap,
                 // so the stream can be closed; an image read by FromStream needs its stream kept
                 // open.
-                var fs = new FileStream(this.FacePath, FileMode.Open, FileAccess.Read);
-                Bitmap face = new Bitmap(Bitmap.FromStream(fs),
-                                new Size(95, 95));
-
-                fs.Close();
+                Bitmap face;
+                using (var fs = new FileStream(this.FacePath, FileMode.Open, FileAccess.Read))
+                using (Image decoded = Bitmap.FromStream(fs))
+                {
+                    face = new Bitmap(decoded, new Size(95, 95));
+                }
 
                 // A 114x114 frame around a 95x95 face leaves 114 - 95 = 19 px: 9 on the left and
                 // top, 10 on the right and bottom.
@@ -160,6 +163,13 @@ namespace UserControls
                     g.DrawImage(bitDel, new Point(bitBg.Width - bitDel.Width, 5));
                 }
                 picFace.Image = bitmap;
+                face.Dispose();
+                bitFaceEnter.Dispose();
+            }
+            g.Dispose();
+            if (old != null)
+            {
+                old.Dispose();
             }
         }
         private Bitmap faceBitmap;

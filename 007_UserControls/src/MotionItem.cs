@@ -56,6 +56,8 @@ namespace UserControls
             imgAttr.SetColorMatrix(cMatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
             grp.DrawImage(bgImage, new Rectangle(0, 0, nImageWidth, nImageHeight)
                 , 0, 0, bgImage.Width, bgImage.Height, System.Drawing.GraphicsUnit.Pixel, imgAttr);
+            grp.Dispose();
+            imgAttr.Dispose();
             return bgImage;
         }
         #endregion
@@ -71,6 +73,8 @@ namespace UserControls
                 // With no preview path, the previous preview stays on the tile.
                 if (motionInfo.previewPath != null)
                 {
+                    // The picture shown before is released with the preview file it holds.
+                    Image old = picImage.Image;
                     if (motion.isDownLoad)
                     {
                         if (System.IO.File.Exists(motion.previewPath))
@@ -99,6 +103,10 @@ namespace UserControls
                         {
                             picImage.Image = null;
                         }
+                    }
+                    if (old != null)
+                    {
+                        old.Dispose();
                     }
                 }
 

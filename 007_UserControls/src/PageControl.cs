@@ -201,7 +201,8 @@ namespace UserControls
 
         private void btnGo_Click(object sender, EventArgs e)
         {
-            if (this.txtPageNo.Text != string.Empty)
+            // Text that is no number, such as pasted letters, leaves the page as it is.
+            if (this.num.IsMatch(this.txtPageNo.Text))
             {
                 // A number outside 1..PageCount is dropped by the PageNo setter.
                 this.PageNo = int.Parse(this.txtPageNo.Text);

@@ -127,7 +127,8 @@ namespace UserControls
 			set
 			{
 				SetValue(value);
-				if(!mLayerLock)SetLayer(value);
+				// The thumb follows the stored value, which SetValue clamped.
+				if(!mLayerLock)SetLayer(mValue);
 			}
 		}
 
@@ -254,14 +255,19 @@ namespace UserControls
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			e.Graphics.DrawImage(Properties.Resources.r_seek_back ,mBackRect);
-			// The source rectangle crops the front image to the filled width instead of stretching
-			// it.
-			e.Graphics.DrawImage(Properties.Resources.r_seek_front,mFrontRect ,
-				new Rectangle(0, 0,mFrontRect.Width ,mFrontRect.Height),GraphicsUnit.Pixel);
-			if(mEnable)
+			// Each read of a resource makes a new bitmap, released once drawn.
+			using(Image back = Properties.Resources.r_seek_back, front = Properties.Resources.r_seek_front,
+				thumb = Properties.Resources.r_seek_thumb)
 			{
-				e.Graphics.DrawImage(Properties.Resources.r_seek_thumb,mThumbRect);
+				e.Graphics.DrawImage(back ,mBackRect);
+				// The source rectangle crops the front image to the filled width instead of stretching
+				// it.
+				e.Graphics.DrawImage(front,mFrontRect ,
+					new Rectangle(0, 0,mFrontRect.Width ,mFrontRect.Height),GraphicsUnit.Pixel);
+				if(mEnable)
+				{
+					e.Graphics.DrawImage(thumb,mThumbRect);
+				}
 			}
 		}
 

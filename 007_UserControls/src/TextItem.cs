@@ -44,13 +44,20 @@ namespace UserControls
             // A null info throws here. With a null path, the previous picture stays.
             if (info.path != null)
             {
-                FileStream fs = new FileStream(info.path, FileMode.Open);
-                System.Drawing.Image image = System.Drawing.Image.FromStream(fs);
-                // The image is copied into a new Bitmap because an image from FromStream needs its
-                // stream kept open. The copy lets the file be closed.
-                System.Drawing.Bitmap bm = new System.Drawing.Bitmap(image);
-                this.picImage.Image = bm;
-                fs.Close();
+                // Read only, so a balloon in a read-only folder opens too.
+                using (FileStream fs = new FileStream(info.path, FileMode.Open, FileAccess.Read))
+                using (System.Drawing.Image image = System.Drawing.Image.FromStream(fs))
+                {
+                    // The image is copied into a new Bitmap because an image from FromStream needs
+                    // its stream kept open. The copy lets the file be closed.
+                    System.Drawing.Bitmap bm = new System.Drawing.Bitmap(image);
+                    System.Drawing.Image old = this.picImage.Image;
+                    this.picImage.Image = bm;
+                    if (old != null)
+                    {
+                        old.Dispose();
+                    }
+                }
             }
 
             // Selected items get the enter background and others get the plain one. Both stretch

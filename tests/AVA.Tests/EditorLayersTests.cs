@@ -250,6 +250,18 @@ namespace AvaTests
             Assert.Equal(90, text.angle);
             Assert.NotEqual(0, Differing(before, Stage()));
 
+            // Opened again on this anime, OK with new wording keeps the balloon and its angle.
+            editor.Close();
+            editor = new AnimationEditForm(Constants.EDIT);
+            editor.Show();
+            Click(editor, "lblText");
+            form = Get<EditTextForm>(editor, "editTextForm");
+            Get<RichTextBox>(form, "richTextBox").Text = "Bye";
+            Click(form, "btnOk");
+            Assert.Equal("1", manager.GetAnime().text.id);
+            Assert.Equal(90, manager.GetAnime().text.angle);
+            Assert.Equal("Bye", manager.GetAnime().text.text);
+
             Click(form, "btnClearText");
             Assert.Equal(TextFactory.TEXT_DEFAULT, manager.GetAnime().text.id);
             Assert.Null(manager.GetAnime().text.image);
@@ -427,6 +439,13 @@ namespace AvaTests
             Assert.Contains("video", lines);
             Assert.Contains("audio", lines);
             Assert.InRange(double.Parse(lines.Last(), System.Globalization.CultureInfo.InvariantCulture), 3.0, 5.0);
+
+            // Frames that cannot be composed (no logo) fail the export and write no file.
+            export.mode = AnimeManager.ExportMode.GIF;
+            export.logo = null;
+            export.FilePath = Path.Combine(folder, "none");
+            Assert.NotEqual("", manager.ExportAnime(export));
+            Assert.False(File.Exists(Path.Combine(export.FilePath, "exported.gif")));
         }
     }
 }

@@ -43,7 +43,8 @@ namespace AvaTests
         [Fact]
         public void MotionStepListsTheDownloadedCharactersAndRefusesNextWithoutAMotion()
         {
-            Open();
+            // Filling the lists closes every database connection it opens.
+            Assert.Equal(0, TestProgram.DatabaseHandlesLeftOpenBy(Open));
             AnimationMotionForm motions = Get<AnimationMotionForm>(editor, "animationMotionForm");
             IEnumerable<string> listed = Get<CharactersView>(motions, "charactersView1").Controls.OfType<CharacterItem>()
                 .Where(item => item.Visible).Select(item => item.CharacterInfo.id);
@@ -69,6 +70,30 @@ namespace AvaTests
 
             Assert.Equal(new[] { MessageOutput.GetMessageById(MessageOutput.W003) }, ClickMotion("m003"));
             Assert.Null(new EditAdornFormService().GetUserContent("Common','u001", "m003"));
+        }
+
+        [Fact]
+        public void BoughtItemsAlreadyInTheCatalogueAreEachRecordedForTheUser()
+        {
+            DataManager.DBCommon db = new DataManager.DBCommon();
+            db.Open();
+            db.ExecuteNonQuery("DELETE FROM UserContent WHERE userId = @p0 AND id IN (@p1, @p2)", "u002", "m005", "d005");
+            db.Close();
+            SignIn("u002", "pass002");
+            Open();
+            AnimationMotionForm motions = Get<AnimationMotionForm>(editor, "animationMotionForm");
+            motions.UpdateMyBuyMotion(new[]
+            {
+                new HttpServices.HttpServiceManager.ApiCharacterInfo { characterId = "c001", motionId = "m002", remnant = 2 },
+                new HttpServices.HttpServiceManager.ApiCharacterInfo { characterId = "c002", motionId = "m005", remnant = 3 },
+            });
+            motions.UpdateMyBuyAdorn(new[]
+            {
+                new HttpServices.HttpServiceManager.ApiAdornInfo { adorngroupId = "a002", adornId = "d004", remnant = 2 },
+                new HttpServices.HttpServiceManager.ApiAdornInfo { adorngroupId = "a002", adornId = "d005", remnant = 3 },
+            });
+            Assert.Equal(3L, new EditAdornFormService().GetUserContent("u002", "m005").remainTimes);
+            Assert.Equal(3L, new EditAdornFormService().GetUserContent("u002", "d005").remainTimes);
         }
 
         [Fact]
@@ -127,6 +152,14 @@ namespace AvaTests
             Assert.Equal(new Size(300, 200), background.Size);
             Assert.Equal(255, background.GetPixel(150, 100).A);
 
+            // A file that is no picture is refused with E001 and the loaded picture stays.
+            string broken = Path.Combine(Path.GetTempPath(), TestProgram.NewId() + ".png");
+            File.WriteAllText(broken, "no picture");
+            Assert.Equal(new[] { MessageOutput.GetMessageById(MessageOutput.E001) },
+                Answer(() => Call(form, "lblSelectBg_Click", null, EventArgs.Empty), broken));
+            Call(form, "lblConfirm_Click", null, EventArgs.Empty);
+            Assert.Equal(255, AnimeManager.GetInstance().GetAnime().bgImage.image.GetPixel(150, 100).A);
+
             Call(form, "lblClearBgImage_Click", null, EventArgs.Empty);
             Assert.Null(AnimeManager.GetInstance().GetAnime().bgImage.image);
         }
@@ -169,7 +202,8 @@ namespace AvaTests
         {
             string file = Config.GetConfig().GetAdornPath("u002") + "a001" + Constants.SLASH + "d001";
             Delete(file);
-            EditAdornForm form = OpenWithMotion<EditAdornForm>("u002", "pass002", "lblAdorn_Click", "animationAdornEditForm");
+            EditAdornForm form = null;
+            Assert.Equal(0, TestProgram.DatabaseHandlesLeftOpenBy(() => form = OpenWithMotion<EditAdornForm>("u002", "pass002", "lblAdorn_Click", "animationAdornEditForm")));
             AdornView view = Get<AdornView>(form, "adornView1");
             AdornItem item = (AdornItem)view.Controls["adornItem1"];
             Assert.Equal("d001", item.AdornInfo.id);
@@ -193,6 +227,11 @@ namespace AvaTests
 
             Call(form, "btDelete_Click", null, EventArgs.Empty);
             Assert.Equal("", AnimeManager.GetInstance().GetAnime().adorn.id);
+
+            // An adorn with a deadline shows it.
+            Call(form, "ReFreashView", "a002");
+            Assert.True(Get<Label>(view.Controls["adornItem3"], "label1").Visible);
+            Assert.Equal("2020-01-01", Get<Label>(view.Controls["adornItem3"], "label1").Text);
         }
 
         /// <summary>Opens the editor as the main window's new-anime button does.</summary>

@@ -247,6 +247,17 @@ namespace AvaTests
                 Assert.False(Directory.Exists(app + "Log"));
                 object settings = form.GetType().Assembly.GetType("MyUninstall.Properties.Settings").GetProperty("Default").GetValue(null);
                 Assert.Equal("/passive /x " + settings.GetType().GetProperty("ProductCode").GetValue(settings), File.ReadAllText(log).Trim());
+
+                // A database that cannot be read stops the removal with its error shown.
+                File.WriteAllText(app + DBCommon.DB_FILE, "no database");
+                bool shown = false;
+                OnOpen(f => f.GetType().Assembly == typeof(Form).Assembly, box => { shown = true; box.Close(); });
+                form = new MyUninstall.MyUinstallRunForm();
+                form.Show();
+                Click(form, "picAll");
+                Click(form, "btnOk");
+                File.Delete(app + DBCommon.DB_FILE);
+                Assert.True(shown);
             }
             finally
             {
@@ -336,6 +347,11 @@ namespace AvaTests
             Assert.Equal(6, VisibleItems(view));
             pages.PageNo = pages.PageCount;
             Assert.Equal(count - 6 * (pages.PageCount - 1), VisibleItems(view));
+
+            // Letters pasted into the page box (no key press) leave the page as it is.
+            Get<TextBox>(pages, "txtPageNo").Text = "ab";
+            Click(pages, "btnGo");
+            Assert.Equal(pages.PageCount, pages.PageNo);
             form.Dispose();
         }
 
@@ -494,6 +510,12 @@ namespace AvaTests
         {
             SetSetting("IsChkNotQuestion", false);
             AnimationMainForm form = ShowMain();
+            // The exit menu item with the question closed leaves the window open.
+            OnOpen<MainQuestionForm>(question => Click(question, "btnClose"));
+            Menu(form, "menuItemClose");
+            Assert.False(form.IsDisposed);
+            Assert.True(form.Visible);
+
             OnOpen<MainQuestionForm>(question =>
             {
                 Click(question, "picToTray");

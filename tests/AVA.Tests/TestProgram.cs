@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using DataManager;
 using Util;
@@ -30,6 +31,29 @@ namespace AvaTests
         public static string NewId()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>How many more handles on the database file this process holds after act than before.</summary>
+        public static int DatabaseHandlesLeftOpenBy(Action act)
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            int before = DatabaseHandles();
+            act();
+            return DatabaseHandles() - before;
+        }
+
+        private static int DatabaseHandles()
+        {
+            ProcessStartInfo find = new ProcessStartInfo("find", "/proc/" + Process.GetCurrentProcess().Id + "/fd -lname *" + DBCommon.DB_FILE);
+            find.UseShellExecute = false;
+            find.RedirectStandardOutput = true;
+            using (Process process = Process.Start(find))
+            {
+                string[] handles = process.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                process.WaitForExit();
+                return handles.Length;
+            }
         }
     }
 }
