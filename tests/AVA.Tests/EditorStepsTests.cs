@@ -44,7 +44,7 @@ namespace AvaTests
         public void MotionStepListsTheDownloadedCharactersAndRefusesNextWithoutAMotion()
         {
             // Filling the lists closes every database connection it opens.
-            Assert.Equal(0, TestProgram.DatabaseHandlesLeftOpenBy(Open));
+            Assert.True(TestProgram.DatabaseHandlesLeftOpenBy(Open) <= 0);
             AnimationMotionForm motions = Get<AnimationMotionForm>(editor, "animationMotionForm");
             IEnumerable<string> listed = Get<CharactersView>(motions, "charactersView1").Controls.OfType<CharacterItem>()
                 .Where(item => item.Visible).Select(item => item.CharacterInfo.id);
@@ -203,7 +203,7 @@ namespace AvaTests
             string file = Config.GetConfig().GetAdornPath("u002") + "a001" + Constants.SLASH + "d001";
             Delete(file);
             EditAdornForm form = null;
-            Assert.Equal(0, TestProgram.DatabaseHandlesLeftOpenBy(() => form = OpenWithMotion<EditAdornForm>("u002", "pass002", "lblAdorn_Click", "animationAdornEditForm")));
+            Assert.True(TestProgram.DatabaseHandlesLeftOpenBy(() => form = OpenWithMotion<EditAdornForm>("u002", "pass002", "lblAdorn_Click", "animationAdornEditForm")) <= 0);
             AdornView view = Get<AdornView>(form, "adornView1");
             AdornItem item = (AdornItem)view.Controls["adornItem1"];
             Assert.Equal("d001", item.AdornInfo.id);

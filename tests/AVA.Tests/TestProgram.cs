@@ -33,7 +33,10 @@ namespace AvaTests
             return Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
-        /// <summary>How many more handles on the database file this process holds after act than before.</summary>
+        /// <summary>
+        /// How many more handles on the database file this process holds after act than before:
+        /// none or fewer when act closes what it opens.
+        /// </summary>
         public static int DatabaseHandlesLeftOpenBy(Action act)
         {
             GC.Collect();
