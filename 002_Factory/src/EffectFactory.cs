@@ -22,7 +22,7 @@ namespace Factory
         public static int[] GetEffects() {
             // Hashtable keys come back in no set order, so they are sorted. The result is 0 to 6
             // and includes EFFECT_DEFAULT. CopyTo into int[] needs every key to be an int.
-            ICollection keys = EffectFactory.GetInstantce().mEffects.Keys;
+            ICollection keys = EffectFactory.GetInstance().mEffects.Keys;
             int[] ints = new int[keys.Count];
             keys.CopyTo(ints, 0);
             Array.Sort(ints);
@@ -188,7 +188,7 @@ namespace Factory
         /// エフェクトファクトリーのインスタンスを取得します
         /// </summary>
         /// <returns>エフェクトファクトリーのインスタンス</returns>
-        public static EffectFactory GetInstantce()
+        public static EffectFactory GetInstance()
         {
             // Builds the table on the first call. Later calls return the same instance.
             if (instance == null)
@@ -268,7 +268,7 @@ namespace Factory
                 return true;
             }
 
-            return EffectFactory.GetInstantce().mEffects.ContainsKey(value);
+            return EffectFactory.GetInstance().mEffects.ContainsKey(value);
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace Factory
             // An unregistered id gives a null item, and the next line throws
             // NullReferenceException, so check IsExistValue first. The shared static array is
             // returned, so writing into it changes the effect for all later callers.
-            EffectItem item = (EffectItem) EffectFactory.GetInstantce().mEffects[effect];
+            EffectItem item = (EffectItem) EffectFactory.GetInstance().mEffects[effect];
             return item.matrix;
         }
 
@@ -294,7 +294,7 @@ namespace Factory
         {
             // An unregistered id throws NullReferenceException on the next line, the same as in
             // GetMatrix.
-            EffectItem item = (EffectItem)EffectFactory.GetInstantce().mEffects[effect];
+            EffectItem item = (EffectItem)EffectFactory.GetInstance().mEffects[effect];
             return item.bitmap;
         }
     }

@@ -76,7 +76,7 @@ namespace Factory
         /// インスタンスを取得します。
         /// </summary>
         /// <returns>インスタンス</returns>
-        public static MusicFactory GetInstantce()
+        public static MusicFactory GetInstance()
         {
             // Builds both tables on the first call. Later calls return the same instance.
             if (instance == null)
@@ -140,7 +140,7 @@ namespace Factory
                 return true;
             }
 
-            return MusicFactory.GetInstantce().mMusicsPath.ContainsKey(value);
+            return MusicFactory.GetInstance().mMusicsPath.ContainsKey(value);
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace Factory
         {
 
             // Unknown values, including MUSIC_DEFAULT, return null rather than throwing.
-            return (String)MusicFactory.GetInstantce().mMusicsName[value];
+            return (String)MusicFactory.GetInstance().mMusicsName[value];
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace Factory
         public static String GetPath(int value)
         {
 
-            return (String)MusicFactory.GetInstantce().mMusicsPath[value];
+            return (String)MusicFactory.GetInstance().mMusicsPath[value];
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace Factory
         public static int[] GetMusics()
         {
             // Keys come from the path table and are sorted, giving 1 to 10 without the default.
-            ICollection keys = MusicFactory.GetInstantce().mMusicsPath.Keys;
+            ICollection keys = MusicFactory.GetInstance().mMusicsPath.Keys;
             int[] ints = new int[keys.Count];
             keys.CopyTo(ints, 0);
             Array.Sort(ints);

@@ -17,7 +17,7 @@ namespace Factory
         /// Builds the table on the first call. Later calls return the same instance, so the entries
         /// are fixed once built.
         /// </summary>
-        public static TextFactory GetInstantce()
+        public static TextFactory GetInstance()
         {
             if (instance == null)
             {
@@ -89,7 +89,7 @@ namespace Factory
         public static TextFactory.TextValue GetText(int value)
         {
 
-            return (TextFactory.TextValue) TextFactory.GetInstantce().mTexts[value];
+            return (TextFactory.TextValue) TextFactory.GetInstance().mTexts[value];
         }
 
         #region 文字エフェクト取得用定数
