@@ -23,10 +23,10 @@ namespace Factory
             // Hashtable keys come back in no set order, so they are sorted. The result is 0 to 6
             // and includes EFFECT_DEFAULT. CopyTo into int[] needs every key to be an int.
             ICollection keys = EffectFactory.GetInstance().mEffects.Keys;
-            int[] ints = new int[keys.Count];
-            keys.CopyTo(ints, 0);
-            Array.Sort(ints);
-            return ints;
+            int[] effects = new int[keys.Count];
+            keys.CopyTo(effects, 0);
+            Array.Sort(effects);
+            return effects;
         }
 
         /// <summary>

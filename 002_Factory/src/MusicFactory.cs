@@ -174,10 +174,10 @@ namespace Factory
         {
             // Keys come from the path table and are sorted, giving 1 to 10 without the default.
             ICollection keys = MusicFactory.GetInstance().mMusicsPath.Keys;
-            int[] ints = new int[keys.Count];
-            keys.CopyTo(ints, 0);
-            Array.Sort(ints);
-            return ints;
+            int[] musics = new int[keys.Count];
+            keys.CopyTo(musics, 0);
+            Array.Sort(musics);
+            return musics;
         }
     }
 }
