@@ -48,8 +48,7 @@ namespace DataManager
         /// </summary>
         public UserFavoriteInfo GetUserFavorite(string userId, string id, int type)
         {
-            object count = db.ExecuteScalar("SELECT COUNT(*) FROM UserFavorite WHERE userId = @p0 AND id = @p1 AND type = @p2", userId, id, type);
-            if (System.Convert.ToInt32(count) == 0)
+            if (System.Convert.ToInt32(db.ExecuteScalar("SELECT COUNT(*) FROM UserFavorite WHERE userId = @p0 AND id = @p1 AND type = @p2", userId, id, type)) == 0)
             {
                 return null;
             }
