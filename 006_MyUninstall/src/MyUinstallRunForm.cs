@@ -251,8 +251,8 @@ namespace MyUninstall
             DBCommon db = new DBCommon();
             db.Open();
 
-            string sqlUserContent = "SELECT * FROM LocalAnime";
-            string sqlUserFile = "SELECT * FROM UserContent";
+            string sqlLocalAnime = "SELECT * FROM LocalAnime";
+            string sqlUserContent = "SELECT * FROM UserContent";
             string sqlMotion = "SELECT * FROM Motion";
             string sqlCharacter = "SELECT * FROM Character";
             string sqlAdorn = "SELECT * FROM Adorn";
@@ -260,8 +260,8 @@ namespace MyUninstall
 
             // The variable names are crossed with the tables: UserContent rows go into
             // dtAnimationFile, and LocalAnime rows go into dtTemplateFile.
-            dtAnimationFile = (AVA.UserContentDataTable)db.ExecuteQueryAll<AVA.UserContentDataTable>(sqlUserFile);
-            dtTemplateFile = (AVA.LocalAnimeDataTable)db.ExecuteQueryAll<AVA.LocalAnimeDataTable>(sqlUserContent);
+            dtAnimationFile = (AVA.UserContentDataTable)db.ExecuteQueryAll<AVA.UserContentDataTable>(sqlUserContent);
+            dtTemplateFile = (AVA.LocalAnimeDataTable)db.ExecuteQueryAll<AVA.LocalAnimeDataTable>(sqlLocalAnime);
             dtMotionPreview = (AVA.MotionDataTable)db.ExecuteQueryAll<AVA.MotionDataTable>(sqlMotion);
             dtCharacterPreview = (AVA.CharacterDataTable)db.ExecuteQueryAll<AVA.CharacterDataTable>(sqlCharacter);
             dtAdornPreview = (AVA.AdornDataTable)db.ExecuteQueryAll<AVA.AdornDataTable>(sqlAdorn);
