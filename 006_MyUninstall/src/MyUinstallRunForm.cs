@@ -28,8 +28,8 @@ namespace MyUninstall
         /// Null until getDbData runs, which happens only for a full removal when the database file
         /// exists. The Delete* methods treat null or empty tables as nothing to delete.
         /// </summary>
-        private AVA.UserContentDataTable dtAnimationFile;
-        private AVA.LocalAnimeDataTable dtTemplateFile;
+        private AVA.UserContentDataTable dtTemplateFile;
+        private AVA.LocalAnimeDataTable dtAnimationFile;
         private AVA.MotionDataTable dtMotionPreview;
         private AVA.CharacterDataTable dtCharacterPreview;
         private AVA.AdornDataTable dtAdornPreview;
@@ -258,10 +258,8 @@ namespace MyUninstall
             string sqlAdorn = "SELECT * FROM Adorn";
             string sqlAdornGroup = "SELECT * FROM AdornGroup";
 
-            // The variable names are crossed with the tables: UserContent rows go into
-            // dtAnimationFile, and LocalAnime rows go into dtTemplateFile.
-            dtAnimationFile = (AVA.UserContentDataTable)db.ExecuteQueryAll<AVA.UserContentDataTable>(sqlUserContent);
-            dtTemplateFile = (AVA.LocalAnimeDataTable)db.ExecuteQueryAll<AVA.LocalAnimeDataTable>(sqlLocalAnime);
+            dtTemplateFile = (AVA.UserContentDataTable)db.ExecuteQueryAll<AVA.UserContentDataTable>(sqlUserContent);
+            dtAnimationFile = (AVA.LocalAnimeDataTable)db.ExecuteQueryAll<AVA.LocalAnimeDataTable>(sqlLocalAnime);
             dtMotionPreview = (AVA.MotionDataTable)db.ExecuteQueryAll<AVA.MotionDataTable>(sqlMotion);
             dtCharacterPreview = (AVA.CharacterDataTable)db.ExecuteQueryAll<AVA.CharacterDataTable>(sqlCharacter);
             dtAdornPreview = (AVA.AdornDataTable)db.ExecuteQueryAll<AVA.AdornDataTable>(sqlAdorn);
@@ -273,12 +271,12 @@ namespace MyUninstall
         //删除动画保存的文件和预览图
         private void DeleteAnimationFile()
         {
-            if (dtTemplateFile != null && dtTemplateFile.Count > 0)
+            if (dtAnimationFile != null && dtAnimationFile.Count > 0)
             {
                 string binaryFilePath = null;
                 string previewImagepath = null;
 
-                foreach (AVA.LocalAnimeRow item in dtTemplateFile)
+                foreach (AVA.LocalAnimeRow item in dtAnimationFile)
                 {                    
                     binaryFilePath = item.binPath;
                     previewImagepath = item.previewPath;
@@ -306,11 +304,11 @@ namespace MyUninstall
 
         private void DeleteTemplateBinFile()
         {
-            if (dtAnimationFile != null && dtAnimationFile.Count > 0)
+            if (dtTemplateFile != null && dtTemplateFile.Count > 0)
             {
                 string tempBinaryFilePath;
 
-                foreach (AVA.UserContentRow item in dtAnimationFile)
+                foreach (AVA.UserContentRow item in dtTemplateFile)
                 {
                     item.binPath = item.binPath;
                     tempBinaryFilePath = item.binPath;
