@@ -331,24 +331,23 @@ namespace MyUninstall
             {
                 string motionPreviewPath = null;
                 string motionXmlPath = null;
-                string tempExpressionPreviewPaht;
 
                 foreach (AVA.MotionRow item in dtMotionPreview)
                 {                    
-                    tempExpressionPreviewPaht = item.previewPath;
+                    motionPreviewPath = item.previewPath;
                     string dirPath = Application.StartupPath;
                     // Built from characterId, so this path is never empty. For characterId 3 it is
                     // <install>\AVA\Common\Character\3\config.xml. When several motions share a
                     // character, later rows find the file already gone and skip the delete.
                     motionXmlPath = dirPath + "\\AVA\\Common\\Character\\"+item.characterId+"\\config.xml";
                     
-                    if (!string.IsNullOrEmpty(tempExpressionPreviewPaht))
+                    if (!string.IsNullOrEmpty(motionPreviewPath))
                     {
-                        if (File.Exists(tempExpressionPreviewPaht))
+                        if (File.Exists(motionPreviewPath))
                         {
-                            File.Delete(tempExpressionPreviewPaht);
+                            File.Delete(motionPreviewPath);
                         }
-                        DeleteFullFolder(tempExpressionPreviewPaht);                        
+                        DeleteFullFolder(motionPreviewPath);                        
                     }
 
                     if (!string.IsNullOrEmpty(motionXmlPath))
