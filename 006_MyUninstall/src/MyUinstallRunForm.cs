@@ -310,7 +310,6 @@ namespace MyUninstall
 
                 foreach (AVA.UserContentRow item in dtTemplateFile)
                 {
-                    item.binPath = item.binPath;
                     tempBinaryFilePath = item.binPath;
                     
                     if (!string.IsNullOrEmpty(tempBinaryFilePath))
