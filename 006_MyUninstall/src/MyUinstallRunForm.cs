@@ -534,8 +534,8 @@ namespace MyUninstall
         private void UninstallUserFiles()
         {
             string dirPath = Application.StartupPath + "\\";
-            string userContentPath = dirPath + "avaFactory.db";
-            if (File.Exists(userContentPath))
+            string dbFilePath = dirPath + "avaFactory.db";
+            if (File.Exists(dbFilePath))
             {
                 // The rows must be read before the database file is deleted, because every path
                 // below comes from it.
@@ -546,7 +546,7 @@ namespace MyUninstall
                 DeleteCharacterPreview();
                 DeleteAdornPreview();
                 DeleteAdornGroupPreview();               
-                File.Delete(userContentPath);              
+                File.Delete(dbFilePath);              
             }
             // These two files go through a separate cmd process rather than File.Delete, and each
             // call waits for that process to exit.
