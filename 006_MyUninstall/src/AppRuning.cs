@@ -21,7 +21,7 @@ namespace MyUninstall
             InitializeComponent();
             // Runs after InitializeComponent so the controls exist; the file name comes from Name,
             // giving AppRuning.xml.
-            Util.FormControlsSetting.SetFormControls(this, "" + this.Name + ".xml");
+            Util.FormControlsSetting.SetFormControls(this, this.Name + ".xml");
         }
 
         private void lblOk_Click(object sender, EventArgs e)
