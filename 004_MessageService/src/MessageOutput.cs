@@ -150,7 +150,7 @@ namespace MessageService
 
         public static string GetMessageById(string id)
         {
-            return GetMessageById(id, (string[])null);
+            return GetMessageById(id, null);
         }
 
         //レコードIDからメッセージを取得
