@@ -47,8 +47,7 @@ namespace MessageService
         }
         public void InitIcon(MessageBoxIcon icon)
         {
-            MessageBoxIcon key = icon;
-            switch (key)
+            switch (icon)
             {
                 // None and any unlisted value leave the icon box empty.
                 case MessageBoxIcon.Asterisk:
