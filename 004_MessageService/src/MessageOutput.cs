@@ -190,19 +190,19 @@ namespace MessageService
             }
 
             //メッセージ取得
-            AVA.MessageRow ret = MessageDataTable.FindById(id);
+            AVA.MessageRow row = MessageDataTable.FindById(id);
 
             if (param == null)
             {
                 // Without arguments the text is returned verbatim, so braces in it are not treated
                 // as placeholders.
-                return ret.Value;
+                return row.Value;
             }
             else
             {
                 // A placeholder index at or beyond param.Length makes string.Format throw
                 // FormatException.
-                return string.Format(ret.Value, param); 
+                return string.Format(row.Value, param); 
             }
             
         }
