@@ -38,15 +38,15 @@ namespace Info
 		public int height;
 
 		/// <summary>
-		/// frameDo false keeps the frames array and its bitmaps alive, for example when they are
+		/// disposeFrames false keeps the frames array and its bitmaps alive, for example when they are
 		/// still in use elsewhere, while the face, background and ornament images are always
 		/// released.
 		/// </summary>
-		public void Dispose(bool frameDo)
+		public void Dispose(bool disposeFrames)
 		{
 			if (frames != null)
 			{
-				if (frameDo)
+				if (disposeFrames)
 				{
 					for (int i = 0; i < frames.Length; i++)
 					{
