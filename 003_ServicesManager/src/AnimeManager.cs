@@ -174,7 +174,7 @@ namespace Services.Manager
         {
             int rtn = RTN_OK;
             bool result;
-            if (info.type == 0)
+            if (info.type == AnimeInfo.TYPE_WK)
             {
                 WkFile file = new WkFile();
                 result = file.ReadFile(info);
@@ -197,7 +197,7 @@ namespace Services.Manager
                 rtn = RTN_VERSION_ERROR;
             }
 
-            if ((info.type == 0) && !"".Equals(info.face.id))
+            if ((info.type == AnimeInfo.TYPE_WK) && !"".Equals(info.face.id))
             {
                 if (File.Exists(info.face.path))
                 {
@@ -359,7 +359,7 @@ namespace Services.Manager
                 {
                     return;
                 }
-                mAnimeInfo.bgImage.exist = "1";
+                mAnimeInfo.bgImage.exist = BgImageInfo.EXIST_YES;
                 mAnimeInfo.bgImage.image = image;
                 mAnimeInfo.bgImage.scale = 1;
                 // Centres the image at scale 1. For example, a 200 x 100 image is placed at (50,
@@ -951,8 +951,8 @@ namespace Services.Manager
         /// </summary>
         private ImageAttributes MakeFaceAttr(FaceInfo info)
         {
-            int lum = (info.lum - 2) * 10;
-            float sat = 1 + (info.sat - 2) * 0.1f;
+            int lum = (info.lum - FaceInfo.DEFAULT_LUM) * FaceInfo.LUM_NUM;
+            float sat = 1 + (info.sat - FaceInfo.DEFAULT_SAT) * FaceInfo.SAT_NUM;
 
             Single[][] ptsArray =
                 {
@@ -1097,7 +1097,7 @@ namespace Services.Manager
 
                 string binFile = "";
                 bool result;
-                if (saveInfo.type == 0)
+                if (saveInfo.type == AnimeInfo.TYPE_WK)
                 {
                     binFile = Constants.WK_BIN_FILE;
                     result = SaveAsWk(saveInfo, tempPath);
@@ -1106,7 +1106,7 @@ namespace Services.Manager
                 {
                     binFile = Constants.AVA_BIN_FILE;
                     // A type 1 anime reuses its stored preview image instead of rendering one.
-                    if (1 == mAnimeInfo.type)
+                    if (AnimeInfo.TYPE_AVA == mAnimeInfo.type)
                     {
                         result = SaveAsAvaSound(saveInfo, tempPath);
                     }
@@ -1399,7 +1399,7 @@ namespace Services.Manager
             int a = i;
             string MusicPath = tempPath + "music.mp3";
 
-            if ("1".Equals(mAnimeInfo.sound.exist))
+            if (SoundInfo.EXIST_YES.Equals(mAnimeInfo.sound.exist))
             {
                 File.Copy(mAnimeInfo.sound.path, MusicPath);
                 // Adds whole passes until the length reaches recoderTime * 100, so the recorded
