@@ -864,7 +864,7 @@ namespace Services.Manager
                             (int)moveFace.rightBottomY, (int)moveFace.rightTopY }) * mAnimeInfo.motion.scale);
                     // Angle of the face's top edge in radians, converted to degrees for Rotate
                     // below.
-                    float degree = (float)Math.Atan2((float)(moveFace.rightTopY - moveFace.leftTopY) * matrix.Elements[0]
+                    float degree = (float)Math.Atan2((moveFace.rightTopY - moveFace.leftTopY) * matrix.Elements[0]
                             * mAnimeInfo.motion.scale, (moveFace.rightTopX - moveFace.leftTopX) * matrix.Elements[3]
                             * mAnimeInfo.motion.scale);
                     int width1 = (int)(faceMap.Width * matrix.Elements[0] * mAnimeInfo.motion.scale * mAnimeInfo.face.scale);
@@ -1039,7 +1039,7 @@ namespace Services.Manager
         /// </summary>
         private void InitAnimePoint()
         {
-            float scale = (float)Math.Min(((float)MAX_WIDTH) / mAnimeInfo.width, ((float)MAX_HEIGHT) / mAnimeInfo.height);
+            float scale = Math.Min(((float)MAX_WIDTH) / mAnimeInfo.width, ((float)MAX_HEIGHT) / mAnimeInfo.height);
             if (scale > 1.0)
             {
                 scale = 1;
