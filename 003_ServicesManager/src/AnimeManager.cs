@@ -1394,42 +1394,42 @@ namespace Services.Manager
         {
             Process process = new Process();
             // Length of one pass through the frames in milliseconds. For example, 20 frames at
-            // frame rate 10 give 2000. a keeps this single-pass length for the sound loop below.
-            int i = (listBmp.Count) * 1000 / frameRate;
-            int a = i;
+            // frame rate 10 give 2000. passLength keeps it for the sound loop below.
+            int length = listBmp.Count * 1000 / frameRate;
+            int passLength = length;
             string MusicPath = tempPath + "music.mp3";
 
             if (SoundInfo.EXIST_YES.Equals(mAnimeInfo.sound.exist))
             {
                 File.Copy(mAnimeInfo.sound.path, MusicPath);
                 // Adds whole passes until the length reaches recoderTime * 100, so the recorded
-                // sound is not cut short mid-pass. For example, a = 2000 and recoderTime 45 give
+                // sound is not cut short mid-pass. For example, a 2000 pass and recoderTime 45 give
                 // 2000, 4000, then 6000.
-                while (i < mAnimeInfo.sound.recoderTime * 100)
+                while (length < mAnimeInfo.sound.recoderTime * 100)
                 {
-                    i += a;
+                    length += passLength;
                 }
             }
             else if (MusicFactory.MUSIC_DEFAULT != mAnimeInfo.music.value)
             {
                 File.Copy(MusicFactory.GetPath(mAnimeInfo.music.value), MusicPath);
             }
-            // Stretches the clip length i (milliseconds) past 3000 by fixed multipliers, which
+            // Stretches the clip length (milliseconds) past 3000 by fixed multipliers, which
             // works because -loop_input repeats the images. For example, 1000 becomes 5000, 1500
             // becomes 4500 and 2500 becomes 5000. An empty clip stays 0, which no multiplier grows.
-            while (0 < i && i <= 3000)
+            while (0 < length && length <= 3000)
             {
-                if (i <= 1000)
+                if (length <= 1000)
                 {
-                    i *= 5;
+                    length *= 5;
                 }
-                else if (i <= 2000)
+                else if (length <= 2000)
                 {
-                    i *= 3;
+                    length *= 3;
                 }
                 else
                 {
-                    i *= 2;
+                    length *= 2;
                 }
             }
             //区分处理影片拥有音乐和不拥有音乐
@@ -1441,19 +1441,19 @@ namespace Services.Manager
             process.StartInfo.FileName = Config.GetConfig().ApplicationPath + "ffmpeg";
             if (File.Exists(MusicPath))
             {
-                // i is in milliseconds and DateTime ticks are 100 ns, so i * 10000 ticks formats
+                // length is in milliseconds and DateTime ticks are 100 ns, so length * 10000 ticks formats
                 // as the -t duration. For example, 5000 gives 00:00:05.000. Both the looped images
                 // and the music are cut at this length.
                 process.StartInfo.Arguments = "-f image2 -r " + frameRate
                         + " -loop_input -i \"" + tempPath + "image_%d.jpg\" -i \"" + MusicPath + "\" -t "
-                        + new DateTime(i * 10000L).ToString("HH:mm:ss.fff") + " -r " + frameRate
+                        + new DateTime(length * 10000L).ToString("HH:mm:ss.fff") + " -r " + frameRate
                         + " -s cif -vcodec mpeg4 -acodec libfaac -ac 1 -ar 8000  -ab 12200 -y \"" + tempPath + "temp.mp4\"";
             }
             else
             {
                 process.StartInfo.Arguments = "-f image2 -r " + frameRate
                         + "  -loop_input -i \"" + tempPath + "image_%d.jpg\" -t "
-                        + new DateTime(i * 10000L).ToString("HH:mm:ss.fff") + " -r " + frameRate
+                        + new DateTime(length * 10000L).ToString("HH:mm:ss.fff") + " -r " + frameRate
                         + " -s cif -vcodec mpeg4 -y \"" + tempPath + "temp.mp4\"";
             }
             process.StartInfo.UseShellExecute = false;
