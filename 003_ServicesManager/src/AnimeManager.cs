@@ -864,22 +864,22 @@ namespace Services.Manager
                             (int)moveFace.rightBottomY, (int)moveFace.rightTopY }) * mAnimeInfo.motion.scale);
                     // Angle of the face's top edge in radians, converted to degrees for Rotate
                     // below.
-                    float degree = (float)Math.Atan2((moveFace.rightTopY - moveFace.leftTopY) * matrix.Elements[0]
+                    float radians = (float)Math.Atan2((moveFace.rightTopY - moveFace.leftTopY) * matrix.Elements[0]
                             * mAnimeInfo.motion.scale, (moveFace.rightTopX - moveFace.leftTopX) * matrix.Elements[3]
                             * mAnimeInfo.motion.scale);
-                    int width1 = (int)(faceMap.Width * matrix.Elements[0] * mAnimeInfo.motion.scale * mAnimeInfo.face.scale);
-                    int height1 = (int)(faceMap.Height * matrix.Elements[3] * mAnimeInfo.motion.scale * mAnimeInfo.face.scale);
-                    Bitmap faceMapTmp1 = new Bitmap(faceMap, width1, height1);
-                    Bitmap faceMapTmp2 = UtilFunc.Rotate(faceMapTmp1, degree * 180 / Math.PI + mAnimeInfo.face.angle);
+                    int scaledWidth = (int)(faceMap.Width * matrix.Elements[0] * mAnimeInfo.motion.scale * mAnimeInfo.face.scale);
+                    int scaledHeight = (int)(faceMap.Height * matrix.Elements[3] * mAnimeInfo.motion.scale * mAnimeInfo.face.scale);
+                    Bitmap scaledFace = new Bitmap(faceMap, scaledWidth, scaledHeight);
+                    Bitmap rotatedFace = UtilFunc.Rotate(scaledFace, radians * 180 / Math.PI + mAnimeInfo.face.angle);
                     // The face's own scale and angle keep the centre of the box the quad alone gives.
-                    double cos = Math.Abs(Math.Cos(degree)) / mAnimeInfo.face.scale, sin = Math.Abs(Math.Sin(degree)) / mAnimeInfo.face.scale;
-                    x += (int)(width1 * cos + height1 * sin - faceMapTmp2.Width) / 2;
-                    y += (int)(width1 * sin + height1 * cos - faceMapTmp2.Height) / 2;
-                    resultGraphics.DrawImage(faceMapTmp2, new Rectangle(x, y, faceMapTmp2.Width, faceMapTmp2.Height), 0, 0,
-                            faceMapTmp2.Width, faceMapTmp2.Height, GraphicsUnit.Pixel, effectAttr);
+                    double cos = Math.Abs(Math.Cos(radians)) / mAnimeInfo.face.scale, sin = Math.Abs(Math.Sin(radians)) / mAnimeInfo.face.scale;
+                    x += (int)(scaledWidth * cos + scaledHeight * sin - rotatedFace.Width) / 2;
+                    y += (int)(scaledWidth * sin + scaledHeight * cos - rotatedFace.Height) / 2;
+                    resultGraphics.DrawImage(rotatedFace, new Rectangle(x, y, rotatedFace.Width, rotatedFace.Height), 0, 0,
+                            rotatedFace.Width, rotatedFace.Height, GraphicsUnit.Pixel, effectAttr);
 
-                    faceMapTmp1.Dispose();
-                    faceMapTmp2.Dispose();
+                    scaledFace.Dispose();
+                    rotatedFace.Dispose();
                     faceMap.Dispose();
                     faceGraphics.Dispose();
                 }
