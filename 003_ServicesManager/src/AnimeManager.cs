@@ -824,19 +824,19 @@ namespace Services.Manager
                         mAnimeInfo.bgImage.image.Width, mAnimeInfo.bgImage.image.Height, GraphicsUnit.Pixel, effectAttr);
             }
 
-            float tmpX;
-            float tmpY;
+            float animeX;
+            float animeY;
             // Point 0 of a path is replaced by the live motion position. Other indexes read the
             // recorded point.
             if (0 == track)
             {
-                tmpX = mAnimeInfo.motion.translateX;
-                tmpY = mAnimeInfo.motion.translateY;
+                animeX = mAnimeInfo.motion.translateX;
+                animeY = mAnimeInfo.motion.translateY;
             }
             else
             {
-                tmpX = mAnimeInfo.track.points[track, 0];
-                tmpY = mAnimeInfo.track.points[track, 1];
+                animeX = mAnimeInfo.track.points[track, 0];
+                animeY = mAnimeInfo.track.points[track, 1];
             }
             // draw anime bgface
             if (mAnimeInfo.face.image != null && frameIndex < mAnimeInfo.frameCount)
@@ -858,9 +858,9 @@ namespace Services.Manager
                     MotionInfo.FaceRect moveFace = (MotionInfo.FaceRect)frame.faces[0];
                     // Top-left is the smallest corner coordinate of the face quad, scaled with the
                     // motion and offset by its position.
-                    int x = (int)(tmpX + UtilFunc.GetMin(new int[] { (int)moveFace.leftBottomX, (int)moveFace.leftTopX,
+                    int x = (int)(animeX + UtilFunc.GetMin(new int[] { (int)moveFace.leftBottomX, (int)moveFace.leftTopX,
                             (int)moveFace.rightBottomX, (int)moveFace.rightTopX }) * mAnimeInfo.motion.scale);
-                    int y = (int)(tmpY + UtilFunc.GetMin(new int[] { (int)moveFace.leftBottomY, (int)moveFace.leftTopY,
+                    int y = (int)(animeY + UtilFunc.GetMin(new int[] { (int)moveFace.leftBottomY, (int)moveFace.leftTopY,
                             (int)moveFace.rightBottomY, (int)moveFace.rightTopY }) * mAnimeInfo.motion.scale);
                     // Angle of the face's top edge in radians, converted to degrees for Rotate
                     // below.
@@ -886,7 +886,7 @@ namespace Services.Manager
             }
 
             Bitmap animeMap = mAnimeInfo.frames[frameIndex];
-            resultGraphics.DrawImage(animeMap, new Rectangle((int)tmpX, (int)tmpY,
+            resultGraphics.DrawImage(animeMap, new Rectangle((int)animeX, (int)animeY,
                     (int)(animeMap.Width * mAnimeInfo.motion.scale), (int)(animeMap.Height * mAnimeInfo.motion.scale)),
                     0, 0, animeMap.Width, animeMap.Height, GraphicsUnit.Pixel, effectAttr);
 
@@ -914,7 +914,7 @@ namespace Services.Manager
             if (T_ANIME == mTouch || (T_TRACK == mTouch && mTracking))
             {
                 resultGraphics.DrawImage(mSelectRange,
-                        new Rectangle((int)tmpX, (int)tmpY, (int)(mAnimeInfo.width * mAnimeInfo.motion.scale),
+                        new Rectangle((int)animeX, (int)animeY, (int)(mAnimeInfo.width * mAnimeInfo.motion.scale),
                                 (int)(mAnimeInfo.height * mAnimeInfo.motion.scale)), 0, 0, mSelectRange.Width,
                         mSelectRange.Height, GraphicsUnit.Pixel);
             }
@@ -1313,7 +1313,7 @@ namespace Services.Manager
                 int markHeight = 23;
                 int panelWidth = AnimeManager.MAX_WIDTH;
                 int panelHeight = AnimeManager.MAX_HEIGHT + markHeight * 2;
-                int preTrack = 0;
+                int trackIndex = 0;
                 int frameIndex = 0;
 
                 for (int i = 0; i < totalFrame; i++)
@@ -1322,11 +1322,11 @@ namespace Services.Manager
                     {
                         frameIndex = 0;
                     }
-                    // With no recorded path, track.count is 0, so preTrack resets every step and
+                    // With no recorded path, track.count is 0, so trackIndex resets every step and
                     // each frame uses the motion's own position.
-                    if (preTrack >= mAnimeInfo.track.count)
+                    if (trackIndex >= mAnimeInfo.track.count)
                     {
-                        preTrack = 0;
+                        trackIndex = 0;
                     }
                     // Panel layout: a black band of markHeight above and below the 300 x 200
                     // stage, giving 300 x 246. The logo is right-aligned just above the bottom
@@ -1339,7 +1339,7 @@ namespace Services.Manager
                     //draw white panel
                     panelGraphics.FillRectangle(whiteBrush, new Rectangle(0, markHeight, AnimeManager.MAX_WIDTH, AnimeManager.MAX_HEIGHT));
                     //draw anime
-                    panelGraphics.DrawImage(GetFrameBitmap(frameIndex, preTrack), 0, markHeight, AnimeManager.MAX_WIDTH, AnimeManager.MAX_HEIGHT);
+                    panelGraphics.DrawImage(GetFrameBitmap(frameIndex, trackIndex), 0, markHeight, AnimeManager.MAX_WIDTH, AnimeManager.MAX_HEIGHT);
                     //draw logo
                     panelGraphics.DrawImage(logo, panelWidth - logo.Width, panelHeight - markHeight - logo.Height, logo.Width, logo.Height);
                     //draw mark
@@ -1347,7 +1347,7 @@ namespace Services.Manager
 
                     panelGraphics.Save();
                     listBmp.Add(panelImage);
-                    preTrack++;
+                    trackIndex++;
                     frameIndex++;
                 }
             }
