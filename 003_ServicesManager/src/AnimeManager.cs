@@ -1080,10 +1080,10 @@ namespace Services.Manager
             {
                 AnimeInfo saveInfo = CloneAnime();
                 saveInfo.animeKey = MakeAnimeKey();
-                DBCommon ins = new DBCommon();
-                ins.Open();
+                DBCommon db = new DBCommon();
+                db.Open();
                 
-                NumberManagerInfoTableAdapter tableAdapter = new NumberManagerInfoTableAdapter(ins);
+                NumberManagerInfoTableAdapter tableAdapter = new NumberManagerInfoTableAdapter(db);
                 saveInfo.id = tableAdapter.getManagedTopNum(NumberManagerInfoTableAdapter.TYPE_ANIME).ToString();
                 saveInfo.type = (int)types[i];
                 saveInfo.name = name;
@@ -1118,7 +1118,7 @@ namespace Services.Manager
 
                 if (!result)
                 {
-                    ins.Close();
+                    db.Close();
                     return false;
                 }
 
@@ -1144,11 +1144,11 @@ namespace Services.Manager
                 localInfo.type = saveInfo.type;
                 localInfo.binPath = savePath + Constants.SLASH + binFile;
                 localInfo.previewPath = savePath + Constants.SLASH + Constants.PREVIEW_IMAGE;
-                LocalAnimeTableAdapter localAdapter = new LocalAnimeTableAdapter(ins);
-                bool boo = localAdapter.insertLocalAnime(localInfo);
+                LocalAnimeTableAdapter localAdapter = new LocalAnimeTableAdapter(db);
+                bool inserted = localAdapter.insertLocalAnime(localInfo);
                
-                ins.Close();
-                if (boo == false)
+                db.Close();
+                if (inserted == false)
                 {
                     return false;
                 }
@@ -1219,9 +1219,9 @@ namespace Services.Manager
             lastBmp.Dispose();
             previewBmp.Dispose();
 
-            string wkkPath = tempPath + Constants.SLASH + Constants.WK_BIN_FILE;
+            string wkPath = tempPath + Constants.SLASH + Constants.WK_BIN_FILE;
             WkFile fileManager = new WkFile();
-            bool result = fileManager.MakeFile(saveInfo, wkkPath);
+            bool result = fileManager.MakeFile(saveInfo, wkPath);
             if (!result)
             {
                 return false;
