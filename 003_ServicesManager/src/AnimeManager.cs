@@ -230,8 +230,7 @@ namespace Services.Manager
             if (mAnimeInfo != null)
             {
                 MotionFile file = new MotionFile();
-                bool result = file.ReadFile(info);
-                if (!result)
+                if (!file.ReadFile(info))
                 {
                     return false;
                 }
@@ -403,8 +402,7 @@ namespace Services.Manager
                 if (!"".Equals(info.id))
                 {
                     AdornFile file = new AdornFile();
-                    bool result = file.ReadFile(info);
-                    if (!result)
+                    if (!file.ReadFile(info))
                     {
                         return false;
                     }
@@ -807,9 +805,7 @@ namespace Services.Manager
         {
             // Layer order is background, face, motion frame, adornment, then the selection frame.
             // Every layer except the selection frame gets the colour effect.
-            int width = MAX_WIDTH;
-            int height = MAX_HEIGHT;
-            Bitmap result = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            Bitmap result = new Bitmap(MAX_WIDTH, MAX_HEIGHT, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             Graphics resultGraphics = Graphics.FromImage(result);
 
             // prepare effect for anime and bgimage
@@ -1182,8 +1178,7 @@ namespace Services.Manager
 
             string avaPath = tempPath + Constants.SLASH + Constants.AVA_BIN_FILE;
             AvaFile fileManager = new AvaFile();
-            bool result = fileManager.MakeFile(saveInfo, avaPath, previewBmp);
-            if (!result)
+            if (!fileManager.MakeFile(saveInfo, avaPath, previewBmp))
             {
                 return false;
             }
@@ -1200,8 +1195,7 @@ namespace Services.Manager
 
             string avaPath = tempPath + Constants.SLASH + Constants.AVA_BIN_FILE;
             AvaFile fileManager = new AvaFile();
-            bool result = fileManager.MakeFile(saveInfo, avaPath, previewBmp);
-            if (!result)
+            if (!fileManager.MakeFile(saveInfo, avaPath, previewBmp))
             {
                 return false;
             }
@@ -1221,12 +1215,7 @@ namespace Services.Manager
 
             string wkPath = tempPath + Constants.SLASH + Constants.WK_BIN_FILE;
             WkFile fileManager = new WkFile();
-            bool result = fileManager.MakeFile(saveInfo, wkPath);
-            if (!result)
-            {
-                return false;
-            }
-            return true;
+            return fileManager.MakeFile(saveInfo, wkPath);
         }
 
         public struct ExportParameter
