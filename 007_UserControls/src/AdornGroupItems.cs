@@ -108,7 +108,6 @@ namespace UserControls
 
 		private void SetAdornGroupInfo(AdornGroupInfo groupInfo)
 		{
-			this.gAdornGroupInfo = new AdornGroupInfo ();
 			this.gAdornGroupInfo = groupInfo;
 			// A null group is stored but leaves the last picture shown, and a later click then
 			// reports null.

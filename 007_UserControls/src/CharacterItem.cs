@@ -154,7 +154,6 @@ namespace UserControls
         /// <param name="info"></param>
         private void SetCharacterInfo(CharacterInfo info)
         {
-            this.characterInfo = new CharacterInfo();
             this.characterInfo = info;
             // With null info or a null preview path, the picture box keeps whatever image it
             // showed before.

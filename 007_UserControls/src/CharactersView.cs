@@ -197,10 +197,8 @@ namespace UserControls
         /// </summary>
         public void setCharacterItem(CharacterInfo element, int subValue, int index)
         {
-            CharacterInfo temp_info = new CharacterInfo();
-            temp_info = element;
             // index - subValue must fall in 0..2, the three slots.
-            characterItems[index - subValue].CharacterInfo = temp_info;
+            characterItems[index - subValue].CharacterInfo = element;
             characterItems[index - subValue].Visible = true;
         }
         /// <summary>
