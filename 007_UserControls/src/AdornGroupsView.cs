@@ -240,8 +240,7 @@ namespace UserControls
             this.AdornGroupInfo = e.adornGroupInfo;
             // IndexOf returns -1 when the sender is not one of the listed slots.
             int index = this.adornGroupItems.IndexOf(sender as AdornGroupItems);
-            AdornGroupViewEventArgs arg = new AdornGroupViewEventArgs(this.AdornGroupInfo, index);
-            onAdornGroupView_Click(arg);
+            onAdornGroupView_Click(new AdornGroupViewEventArgs(this.AdornGroupInfo, index));
         }
 
        

@@ -74,16 +74,14 @@ namespace UserControls
         /// </summary>
         private void picFace_Click(object sender, EventArgs e)
         {
-            var info = new FaceEventArgs(this.FaceId, this.FacePath, this.UserId);
-            OnChoosePicFaceClick(info);
+            OnChoosePicFaceClick(new FaceEventArgs(this.FaceId, this.FacePath, this.UserId));
         }
         private void picDelete_Click(object sender, EventArgs e)
         {
             // The delete event is raised only once loadCompleteFlag is set.
             if (loadCompleteFlag)
             {
-                var info = new FaceEventArgs(this.FaceId, this.FacePath, this.UserId);
-                OnDeletePicFaceClick(info);
+                OnDeletePicFaceClick(new FaceEventArgs(this.FaceId, this.FacePath, this.UserId));
             }
 
         }

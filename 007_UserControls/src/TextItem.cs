@@ -86,8 +86,7 @@ namespace UserControls
         {
             // TextInfos is null until setTextInfo runs, and TextView reads its fields. So only
             // items that have been filled should be clicked.
-            TextEventArgs args = new TextEventArgs(TextInfos);
-            OnTextClick(args);
+            OnTextClick(new TextEventArgs(TextInfos));
         }
 
         public class TextEventArgs : EventArgs

@@ -102,8 +102,7 @@ namespace UserControls
             info.textColor = e.info.textColor;
             // The index follows textItem1-5 from left to right.
             int index = textItems.IndexOf(sender as TextItem);
-            TextEventArgs arg = new TextEventArgs(info,index);
-            this.OnViewItemClick(arg);
+            this.OnViewItemClick(new TextEventArgs(info,index));
         }
 
         public class TextEventArgs : EventArgs 
