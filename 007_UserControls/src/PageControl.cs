@@ -10,7 +10,7 @@ namespace UserControls
         /// <summary>
         /// Digits only. The empty string does not match, so callers test for empty separately.
         /// </summary>
-        Regex num = new Regex("^[0-9]+$");
+        Regex digitsOnly = new Regex("^[0-9]+$");
         int itemCount;
         int pageCount;
         int pageItemCount = 12;
@@ -202,7 +202,7 @@ namespace UserControls
         private void btnGo_Click(object sender, EventArgs e)
         {
             // Text that is no number, such as pasted letters, leaves the page as it is.
-            if (this.num.IsMatch(this.txtPageNo.Text))
+            if (this.digitsOnly.IsMatch(this.txtPageNo.Text))
             {
                 // A number outside 1..PageCount is dropped by the PageNo setter.
                 this.PageNo = int.Parse(this.txtPageNo.Text);
@@ -219,7 +219,7 @@ namespace UserControls
             }
             this.isKeyPress = false;
             int cursorPosi = this.txtPageNo.SelectionStart;
-            if (!this.num.IsMatch(this.txtPageNo.Text) && this.txtPageNo.Text != String.Empty)
+            if (!this.digitsOnly.IsMatch(this.txtPageNo.Text) && this.txtPageNo.Text != String.Empty)
             {
                 this.txtPageNo.Text = this.inText;
                 this.txtPageNo.SelectionStart = cursorPosi - 1;
@@ -250,7 +250,7 @@ namespace UserControls
         {
             // Clamps a typed number into 1..pageCount when focus leaves. Empty or non-digit text
             // is left as typed. When pageCount is 0, any positive number becomes "0".
-            if (!this.num.IsMatch(this.txtPageNo.Text) || this.txtPageNo.Text == string.Empty)
+            if (!this.digitsOnly.IsMatch(this.txtPageNo.Text) || this.txtPageNo.Text == string.Empty)
             {
                 return;
             }
