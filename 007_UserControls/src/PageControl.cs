@@ -237,9 +237,9 @@ namespace UserControls
 
         private void txtPageNo_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter. Moving focus to btnGo first raises txtPageNo's Leave, which
+            // On Enter, moving focus to btnGo first raises txtPageNo's Leave, which
             // clamps the text to the page range before btnGo_Click parses it.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.btnGo.Focus();
                 btnGo_Click(null, null);
