@@ -177,8 +177,8 @@ namespace UserControls
 				
 				int mRange = mMaxNum - mMinNum;
 				// Maps pixels to value, truncating: width 100, position 37, range 0 to 10 gives 3.
-				int mValue = (int)((float)mPos / (float)mWidth * mRange) + mMinNum;
-				SetValue(mValue);
+				int newValue = (int)((float)mPos / (float)mWidth * mRange) + mMinNum;
+				SetValue(newValue);
 				
 				mThumbRect.X = mPos;
 				mMouseX = mNewPos;
@@ -209,8 +209,8 @@ namespace UserControls
 				if(mPos > mWidth)mPos = mWidth;
 				
 				int mRange = mMaxNum - mMinNum;
-				int mValue = (int)((float)mPos / (float)mWidth * mRange) + mMinNum;
-				SetValue(mValue);
+				int newValue = (int)((float)mPos / (float)mWidth * mRange) + mMinNum;
+				SetValue(newValue);
 				
 				mThumbRect.X = mPos;
 				mFrontRect.Width = mPos;
