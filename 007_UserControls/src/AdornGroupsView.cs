@@ -132,7 +132,7 @@ namespace UserControls
         /// </summary>
         private bool isOveride(int listCount)
         {
-            // Moves the window by one step only and returns true when it moved. AddjustList
+            // Moves the window by one step only and returns true when it moved. AdjustList
             // ignores the result.
             if (intEnd > listCount)
             {
@@ -185,11 +185,11 @@ namespace UserControls
             {
                 this.gList = list;
             }
-            AddjustList(gList);
+            AdjustList(gList);
         }
 
         //要素個数多かった場合のlistを調整
-        private void AddjustList(List<DataManager.Bean.AdornGroupInfo> list)
+        private void AdjustList(List<DataManager.Bean.AdornGroupInfo> list)
         {
             // Up to MAX_COUNT groups are placed from slot 0, and slots past the list are not
             // hidden.
@@ -249,13 +249,13 @@ namespace UserControls
         {
             // Sets the paging direction, then rebuilds the visible window.
             intButtonValue = BTN_LEFT;
-            AddjustList(gList);
+            AdjustList(gList);
         }
         //右ボタンクリック
         private void btnRight_Click(object sender, EventArgs e)
         {
             intButtonValue = BTN_RIGHT;
-            AddjustList(gList);
+            AdjustList(gList);
         }
     }
 }

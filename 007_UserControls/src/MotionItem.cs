@@ -21,7 +21,7 @@ namespace UserControls
         {
             set
             {
-                setMotionfo(value);
+                setMotionInfo(value);
             }
             get
             {
@@ -61,7 +61,7 @@ namespace UserControls
             return bgImage;
         }
         #endregion
-        private void setMotionfo(MotionInfo motionInfo)
+        private void setMotionInfo(MotionInfo motionInfo)
         {
             motion = motionInfo;
             // A null motion clears only the preview and the caption. The badges, the favourite
@@ -93,10 +93,10 @@ namespace UserControls
                     {
                         if (System.IO.File.Exists(motion.previewPath))
                         {
-                            Bitmap bgIamge = new Bitmap(motion.previewPath);
+                            Bitmap bgImage = new Bitmap(motion.previewPath);
                             // The not-downloaded preview is the same file, tinted by
                             // setDownLoadState before it is shown.
-                            picImage.Image = setDownLoadState(bgIamge);
+                            picImage.Image = setDownLoadState(bgImage);
 
                         }
                         else

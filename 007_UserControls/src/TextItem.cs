@@ -14,7 +14,7 @@ namespace UserControls
         [Description("文字インフォ")]
         [Browsable(true)]
         private TextInfo textInfo;
-        public event ChooseTextEventHandler ChooseTextlick;
+        public event ChooseTextEventHandler ChooseTextClick;
 
         public TextItem()
         {
@@ -76,9 +76,9 @@ namespace UserControls
 
         protected virtual void OnTextClick(TextEventArgs e)
         {
-            if (this.ChooseTextlick != null)
+            if (this.ChooseTextClick != null)
             {
-                this.ChooseTextlick(this,e);
+                this.ChooseTextClick(this,e);
             }
         }
 

@@ -59,7 +59,7 @@ namespace UserControls
             foreach (TextItem textItem in textItems) 
             {
                 // Handlers are attached only on load, so clicks before then are not forwarded.
-                textItem.ChooseTextlick += new TextItem.ChooseTextEventHandler(item_ChooseTextlick);   
+                textItem.ChooseTextClick += new TextItem.ChooseTextEventHandler(item_ChooseTextClick);   
             }
         }
 
@@ -88,7 +88,7 @@ namespace UserControls
 
         public delegate void TextClickEventHandler(object sender, TextEventArgs e);
 
-        void item_ChooseTextlick(object sender, TextItem.TextEventArgs e)
+        void item_ChooseTextClick(object sender, TextItem.TextEventArgs e)
         {
             // A new TextInfo is built so changes the host makes do not reach the item's own
             // TextInfo. Only these six fields carry over; others, such as isSecected, keep the new
