@@ -115,7 +115,7 @@ namespace UserControls
             this.motionItems[index].MotionInfo = element;
             this.motionItems[index].Visible = true;
         }
-        private void animationItem_ItemClick(object sender, EventArgs e)
+        private void motionItem_ItemClick(object sender, EventArgs e)
         {
             if (this.ItemClick != null) 
             {
