@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using UserControls;
 using ButtonLabel = UserControls.ButtonLabel;
 using MessageService;
+using Services.Manager;
 namespace UI
 {
 	/// <summary>
@@ -872,7 +873,7 @@ namespace UI
 			// The touch mode goes back to 0 so no drag or record mode carries into the save step.
 			// Playback then restarts for the save preview.
 			Manager.Stop();
-			Manager.SetTouchKubun(0);
+			Manager.SetTouchKubun(AnimeManager.T_NONE);
 			SetPanel(Util.Constants.SAVE);
 			Manager.Play(true);
 		}
@@ -979,7 +980,7 @@ namespace UI
 			{
 				// This custom message (0x0401) ends track recording through Manager. It is handled
 				// here and never passed on to the base handler.
-				case 0x0401: // WM_USER + 1
+				case AnimeManager.WM_TRACK_END:
 					Manager.EndTrack();
 					break;
 				default:
@@ -1017,7 +1018,7 @@ namespace UI
 			nowPoint = e.Location;
 			picAnimationImage.Cursor = Cursors.Default;
 			//入力モードが録音モードなら再生はしとめる
-			if(Manager.GetTouchKubun() == 4)
+			if(Manager.GetTouchKubun() == AnimeManager.T_TRACK)
 			{
 				// In mode 4, releasing the button stops recording and returns the preview and the
 				// move path layout to their defaults.
@@ -1038,7 +1039,7 @@ namespace UI
 				picAnimationImage.Cursor = Cursors.SizeAll;
 				nowPoint = e.Location;
 				//入力モードが録音モードであれば再生する
-				if(Manager.GetTouchKubun() == 4)
+				if(Manager.GetTouchKubun() == AnimeManager.T_TRACK)
 				{
 					// In mode 4 a press starts track recording, plus a watcher thread that resets
 					// the move path layout once the mode changes.
@@ -1058,11 +1059,11 @@ namespace UI
 		/// </summary>
 		private void RecordIsOver()
 		{
-			while(Manager.GetTouchKubun() == 4)
+			while(Manager.GetTouchKubun() == AnimeManager.T_TRACK)
 			{
 				System.Threading.Thread.Sleep(1000);
 			}
-			if(Manager.GetTouchKubun() != 4)
+			if(Manager.GetTouchKubun() != AnimeManager.T_TRACK)
 			{
 				this.BeginInvoke(new rcdDefLytDelegate(SetRcdDefLayout));
 			}
@@ -1087,7 +1088,7 @@ namespace UI
 				Manager.SetAnimeTranslate(mOffsetX,mOffsetY);
 				// In mode 4 the track playback is drawing frames, so the still first frame is not
 				// drawn over it.
-				if(Manager.GetTouchKubun() != 4)
+				if(Manager.GetTouchKubun() != AnimeManager.T_TRACK)
 				{
 					Manager.ShowFirstBitmap();
 				}
@@ -1186,7 +1187,7 @@ namespace UI
 			//Audioの停止
 			Manager.Stop();
 			//デフォルトの設定
-			Manager.SetTouchKubun(0);
+			Manager.SetTouchKubun(AnimeManager.T_NONE);
 			Manager.ShowFirstBitmap();
 			switch (whichPanel)
 			{
