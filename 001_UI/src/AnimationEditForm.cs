@@ -1077,15 +1077,13 @@ namespace UI
 		{
 			if(mMoving)
 			{
-				int x = e.X;
-				int y = e.Y;
 				// Offsets are measured from the previous event, not from the press point, so each
 				// move is a small step. For example, pressing at (10,10) and moving to (15,8)
 				// gives (5,-2), and the next event measures from (15,8).
-				float mOffsetX = x - nowPoint.X;
-				float mOffsetY = y - nowPoint.Y;
+				float offsetX = e.X - nowPoint.X;
+				float offsetY = e.Y - nowPoint.Y;
 				nowPoint = e.Location;
-				Manager.SetAnimeTranslate(mOffsetX,mOffsetY);
+				Manager.SetAnimeTranslate(offsetX,offsetY);
 				// In mode 4 the track playback is drawing frames, so the still first frame is not
 				// drawn over it.
 				if(Manager.GetTouchKubun() != AnimeManager.T_TRACK)
@@ -1100,8 +1098,7 @@ namespace UI
         {
             // This shifts the offset by half the size change so the centre stays in place. For
             // example, an offset of 10 with a size going from 200 to 100 gives 10 + 50 = 60.
-            float rTranslate = srcTranslate + (srcSize - dstSize) / 2;
-            return rTranslate;
+            return srcTranslate + (srcSize - dstSize) / 2;
         }
 		#endregion
 
