@@ -87,7 +87,7 @@ namespace UI
 		public bool isEdit = true;
 		public int trackClock;
 		//アニメーションモードを切り替えるためのフラグ
-		public int lastPnl = (-1);
+		public int lastPnl = -1;
 		#endregion
 
 		#region デフォルトコンストラクタ
