@@ -78,7 +78,7 @@ namespace UI
 
 		private Label label1;
 
-		private int lngWhichTab = 2;
+		private int lngWhichTab = TAB_NEW;
 
 		private List<CharacterInfo> characterList = new List<CharacterInfo>();
 
@@ -177,7 +177,7 @@ namespace UI
 			EditMotionFormService editMotionFormService = new EditMotionFormService();
 			switch (tab)
 			{
-			case 1:
+			case TAB_FAVORITED:
 				if (type == 0)
 				{
 					if (!userId.Equals("Common"))
@@ -190,7 +190,7 @@ namespace UI
 					motionList = editMotionFormService.GetFavoriteMotionList(userId, charcterId);
 				}
 				break;
-			case 2:
+			case TAB_NEW:
 				if (type == 0)
 				{
 					characterList = editMotionFormService.GetNewCharacterList(GetSearchTime());
@@ -200,7 +200,7 @@ namespace UI
 					motionList = editMotionFormService.GetNewMotions(charcterId, GetSearchTime());
 				}
 				break;
-			case 3:
+			case TAB_BUY:
 				if (type == 0)
 				{
 					if (!userId.Equals("Common"))
@@ -213,7 +213,7 @@ namespace UI
 					motionList = editMotionFormService.GetBuyMotionList(userId, charcterId);
 				}
 				break;
-			case 4:
+			case TAB_ALL:
 				if (type == 0)
 				{
 					characterList = editMotionFormService.GetAllCharacterList();
@@ -246,15 +246,15 @@ namespace UI
 			{
 				switch (lngWhichTab)
 				{
-				case 2:
-					num = 1;
+				case TAB_NEW:
+					num = TAB_FAVORITED;
 					lblFavorited.Checked = true;
 					break;
-				case 1:
-					num = 4;
+				case TAB_FAVORITED:
+					num = TAB_ALL;
 					lblAll.Checked = true;
 					break;
-				case 4:
+				case TAB_ALL:
 					return false;
 				}
 				lngWhichTab = num;
@@ -294,7 +294,7 @@ namespace UI
 		{
 			motionView1.Clear();
 			pageControl.ItemCount = motionList.Count;
-			pageControl.PageItemCount = 6;
+			pageControl.PageItemCount = PAGE_ITEM_COUNT;
 			pageControl.PageNo = 1;
 			motionView1.setMotionItems(motionList.GetRange(pageControl.StartIndex, pageControl.EndIndex - pageControl.StartIndex));
 		}
@@ -478,7 +478,7 @@ namespace UI
 				SetMotionState(motionList);
 				motionView1.Clear();
 				pageControl.ItemCount = motionList.Count;
-				pageControl.PageItemCount = 6;
+				pageControl.PageItemCount = PAGE_ITEM_COUNT;
 				motionView1.setMotionItems(motionList.GetRange(pageControl.StartIndex, pageControl.EndIndex - pageControl.StartIndex));
 			}
 			else
@@ -494,13 +494,13 @@ namespace UI
 			string userId = LoginUserManager.getInstance().getUserId();
 			switch (lngWhichTab)
 			{
-			case 2:
+			case TAB_NEW:
 				lblNew.Checked = true;
 				break;
-            case 4:
+            case TAB_ALL:
                 lblAll.Checked = true;
 				break;
-			case 1:
+			case TAB_FAVORITED:
 				lblFavorited.Checked = true;
 				break;
 			}
@@ -892,7 +892,7 @@ namespace UI
 			AddMotionItem(motionView1, motionList, lngWhichTab, characterInfo.id);
 			motionView1.Clear();
 			pageControl.ItemCount = motionList.Count;
-			pageControl.PageItemCount = 6;
+			pageControl.PageItemCount = PAGE_ITEM_COUNT;
 			motionView1.setMotionItems(motionList.GetRange(pageControl.StartIndex, pageControl.EndIndex - pageControl.StartIndex));
 		}
 
@@ -949,7 +949,7 @@ namespace UI
 			if (!lblFavorited.Checked)
 			{
 				lblFavorited.Checked = true;
-				lngWhichTab = 1;
+				lngWhichTab = TAB_FAVORITED;
 				RefreshView();
 			}
 		}
@@ -959,7 +959,7 @@ namespace UI
 			if (!lblNew.Checked)
 			{
 				lblNew.Checked = true;
-				lngWhichTab = 2;
+				lngWhichTab = TAB_NEW;
 				RefreshView();
 			}
 		}
@@ -969,7 +969,7 @@ namespace UI
 			if (!lblBuy.Checked)
 			{
 				lblBuy.Checked = true;
-				lngWhichTab = 3;
+				lngWhichTab = TAB_BUY;
 				RefreshView();
 			}
 		}
@@ -979,7 +979,7 @@ namespace UI
 			if (!lblAll.Checked)
 			{
 				lblAll.Checked = true;
-				lngWhichTab = 4;
+				lngWhichTab = TAB_ALL;
 				RefreshView();
 			}
 		}
