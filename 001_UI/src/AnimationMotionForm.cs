@@ -34,9 +34,9 @@ namespace UI
 
 		public const int PAGE_ITEM_COUNT = 6;
 
-		public const int DATA_TYPE_RENWU = 0;
+		public const int DATA_TYPE_CHARACTER = 0;
 
-		public const int DATA_TYPE_DONGZUO = 1;
+		public const int DATA_TYPE_MOTION = 1;
 
 		public const int TAB_FAVORITED = 1;
 
