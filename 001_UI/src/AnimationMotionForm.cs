@@ -178,47 +178,47 @@ namespace UI
 			switch (tab)
 			{
 			case TAB_FAVORITED:
-				if (type == 0)
+				if (type == DATA_TYPE_CHARACTER)
 				{
 					if (!userId.Equals("Common"))
 					{
 						characterList = editMotionFormService.GetFavoriteCharacterList(userId, 0);
 					}
 				}
-				else if (type == 1 && !userId.Equals("Common"))
+				else if (type == DATA_TYPE_MOTION && !userId.Equals("Common"))
 				{
 					motionList = editMotionFormService.GetFavoriteMotionList(userId, charcterId);
 				}
 				break;
 			case TAB_NEW:
-				if (type == 0)
+				if (type == DATA_TYPE_CHARACTER)
 				{
 					characterList = editMotionFormService.GetNewCharacterList(GetSearchTime());
 				}
-				else if (type == 1)
+				else if (type == DATA_TYPE_MOTION)
 				{
 					motionList = editMotionFormService.GetNewMotions(charcterId, GetSearchTime());
 				}
 				break;
 			case TAB_BUY:
-				if (type == 0)
+				if (type == DATA_TYPE_CHARACTER)
 				{
 					if (!userId.Equals("Common"))
 					{
 						characterList = editMotionFormService.GetBuyCharacterList(userId, 0);
 					}
 				}
-				else if (type == 1 && !userId.Equals("Common"))
+				else if (type == DATA_TYPE_MOTION && !userId.Equals("Common"))
 				{
 					motionList = editMotionFormService.GetBuyMotionList(userId, charcterId);
 				}
 				break;
 			case TAB_ALL:
-				if (type == 0)
+				if (type == DATA_TYPE_CHARACTER)
 				{
 					characterList = editMotionFormService.GetAllCharacterList();
 				}
-				else if (type == 1)
+				else if (type == DATA_TYPE_MOTION)
 				{
 					motionList = editMotionFormService.GetAllMotionList(charcterId);
 				}
@@ -269,10 +269,10 @@ namespace UI
 
 		private void AddCharacterItem(CharactersView characterView, List<CharacterInfo> list, int tab)
 		{
-			RefreshData(tab, 0, null);
+			RefreshData(tab, DATA_TYPE_CHARACTER, null);
 			while (SwitchTab(characterList, motionList))
 			{
-				RefreshData(lngWhichTab, 0, null);
+				RefreshData(lngWhichTab, DATA_TYPE_CHARACTER, null);
 			}
 			characterView.Clear();
 			if (characterList != null)
@@ -285,7 +285,7 @@ namespace UI
 		private void AddMotionItem(MotionView motionView, List<MotionInfo> list, int tab, string characterId)
 		{
 			string userId = LoginUserManager.getInstance().getUserId();
-			RefreshData(lngWhichTab, 1, characterId);
+			RefreshData(lngWhichTab, DATA_TYPE_MOTION, characterId);
 			SetMotionState(motionList);
 			FillMotionView(motionList);
 		}
@@ -474,7 +474,7 @@ namespace UI
 			if (characterList != null && characterList.Count != 0)
 			{
 				string userId = LoginUserManager.getInstance().getUserId();
-				RefreshData(lngWhichTab, 1, characterId);
+				RefreshData(lngWhichTab, DATA_TYPE_MOTION, characterId);
 				SetMotionState(motionList);
 				motionView1.Clear();
 				pageControl.ItemCount = motionList.Count;
