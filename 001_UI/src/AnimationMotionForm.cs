@@ -135,9 +135,9 @@ namespace UI
 
 		protected void WaitCallback(object state)
 		{
-			object[] array = (object[])state;
-			MotionInfo info = (MotionInfo)array[1];
-			array[0] = DownLoad(info);
+			object[] parameters = (object[])state;
+			MotionInfo info = (MotionInfo)parameters[1];
+			parameters[0] = DownLoad(info);
 		}
 
 		private void FavBtnClickProcess(MotionInfo mInfo, int clickIndex)
@@ -169,7 +169,7 @@ namespace UI
 			return result;
 		}
 
-		private void RefreshData(int tab, int type, string charcterId)
+		private void RefreshData(int tab, int type, string characterId)
 		{
 			List<CharacterInfo> characterList = new List<CharacterInfo>();
 			List<MotionInfo> motionList = new List<MotionInfo>();
@@ -187,7 +187,7 @@ namespace UI
 				}
 				else if (type == DATA_TYPE_MOTION && !userId.Equals("Common"))
 				{
-					motionList = editMotionFormService.GetFavoriteMotionList(userId, charcterId);
+					motionList = editMotionFormService.GetFavoriteMotionList(userId, characterId);
 				}
 				break;
 			case TAB_NEW:
@@ -197,7 +197,7 @@ namespace UI
 				}
 				else if (type == DATA_TYPE_MOTION)
 				{
-					motionList = editMotionFormService.GetNewMotions(charcterId, GetSearchTime());
+					motionList = editMotionFormService.GetNewMotions(characterId, GetSearchTime());
 				}
 				break;
 			case TAB_BUY:
@@ -210,7 +210,7 @@ namespace UI
 				}
 				else if (type == DATA_TYPE_MOTION && !userId.Equals("Common"))
 				{
-					motionList = editMotionFormService.GetBuyMotionList(userId, charcterId);
+					motionList = editMotionFormService.GetBuyMotionList(userId, characterId);
 				}
 				break;
 			case TAB_ALL:
@@ -220,7 +220,7 @@ namespace UI
 				}
 				else if (type == DATA_TYPE_MOTION)
 				{
-					motionList = editMotionFormService.GetAllMotionList(charcterId);
+					motionList = editMotionFormService.GetAllMotionList(characterId);
 				}
 				break;
 			}
@@ -232,7 +232,7 @@ namespace UI
 
 		private bool SwitchTab(List<CharacterInfo> characterLists, List<MotionInfo> motionLists)
 		{
-			int num = -1;
+			int nextTab = -1;
 			bool result = true;
 			if (init > 0)
 			{
@@ -247,17 +247,17 @@ namespace UI
 				switch (lngWhichTab)
 				{
 				case TAB_NEW:
-					num = TAB_FAVORITED;
+					nextTab = TAB_FAVORITED;
 					lblFavorited.Checked = true;
 					break;
 				case TAB_FAVORITED:
-					num = TAB_ALL;
+					nextTab = TAB_ALL;
 					lblAll.Checked = true;
 					break;
 				case TAB_ALL:
 					return false;
 				}
-				lngWhichTab = num;
+				lngWhichTab = nextTab;
 			}
 			else
 			{
@@ -405,11 +405,11 @@ namespace UI
 		{
 			bool result = false;
 			UserContentInfo userContent = default(UserContentInfo);
-			string str = "Common','" + LoginUserManager.getInstance().getUserId();
+			string userIds = "Common','" + LoginUserManager.getInstance().getUserId();
 			DBCommon dBCommon = new DBCommon();
 			dBCommon.Open();
 			UserContentTableAdapter userContentTableAdapter = new UserContentTableAdapter(dBCommon);
-			userContent = userContentTableAdapter.GetUserContent(str, motionId);
+			userContent = userContentTableAdapter.GetUserContent(userIds, motionId);
 			dBCommon.Close();
 			if (userContent == null)
 			{
@@ -431,21 +431,21 @@ namespace UI
 
 		private void RefreshView()
 		{
-			bool flag = false;
+			bool sameTab = false;
 			if (lngWhichTab != markedTab)
 			{
-				flag = false;
+				sameTab = false;
 				markedTab = lngWhichTab;
 			}
 			else if (lngWhichTab == markedTab)
 			{
-				flag = true;
+				sameTab = true;
 			}
 			SetTabState();
 			AddCharacterItem(charactersView1, characterList, markedTab);
 			if (characterList != null && characterList.Count != 0)
 			{
-				if (!flag)
+				if (!sameTab)
 				{
 					markedCharacter = characterList[0].id;
 					AddMotionItem(motionView1, motionList, markedTab, characterList[0].id);
@@ -1047,9 +1047,9 @@ namespace UI
 		{
 			if (!lastClickMotionId.Equals(motionId))
 			{
-				string str = "Common','" + LoginUserManager.getInstance().getUserId();
+				string userIds = "Common','" + LoginUserManager.getInstance().getUserId();
 				Info.MotionInfo motionInfo = new Info.MotionInfo();
-				UserContentInfo userContent = new EditAdornFormService().GetUserContent(str, motionId);
+				UserContentInfo userContent = new EditAdornFormService().GetUserContent(userIds, motionId);
 				if (userContent != null)
 				{
 					motionInfo.id = userContent.id;
