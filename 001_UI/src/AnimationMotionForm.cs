@@ -149,8 +149,7 @@ namespace UI
 			}
 			if (mInfo.isFavBtn)
 			{
-				bool result2 = ChangeFavDBState(mInfo, userId);
-				if (result2)
+				if (ChangeFavDBState(mInfo, userId))
 				{
 					mInfo.isFavorited = !mInfo.isFavorited;
 					motionView1.setMotionItem(mInfo, clickIndex);
@@ -163,8 +162,7 @@ namespace UI
 			DBCommon dBCommon = new DBCommon();
 			dBCommon.Open();
 			UserFavoriteTableAdapter userFavoriteTableAdapter = new UserFavoriteTableAdapter(dBCommon);
-			bool result = false;
-			result = ((!mInfo.isFavorited) ? userFavoriteTableAdapter.InsertUserFavoriteInfo(userId, mInfo.id) : userFavoriteTableAdapter.DeleteUserFavorite(userId, mInfo.id));
+			bool result = !mInfo.isFavorited ? userFavoriteTableAdapter.InsertUserFavoriteInfo(userId, mInfo.id) : userFavoriteTableAdapter.DeleteUserFavorite(userId, mInfo.id);
 			dBCommon.Close();
 			return result;
 		}
@@ -277,7 +275,6 @@ namespace UI
 			characterView.Clear();
 			if (characterList != null)
 			{
-				new List<CharacterInfo>();
 				charactersView1.setCharacterItems(characterList);
 			}
 		}
@@ -372,8 +369,7 @@ namespace UI
 
 		private long GetSearchTime()
 		{
-			long ticks = DateTime.Now.Ticks;
-			return new DateTime(ticks).AddDays(-7.0).Ticks;
+			return DateTime.Now.AddDays(-7.0).Ticks;
 		}
 
 		private bool IsNewMotion(string motionId, long searchTime)
@@ -391,20 +387,20 @@ namespace UI
 		{
 			bool result = false;
 			string userId = LoginUserManager.getInstance().getUserId();
-			UserFavoriteInfo userFavorite = default(UserFavoriteInfo);
+			UserFavoriteInfo userFavorite = null;
 			DBCommon dBCommon = new DBCommon();
 			dBCommon.Open();
 			UserFavoriteTableAdapter userFavoriteTableAdapter = new UserFavoriteTableAdapter(dBCommon);
 			userFavorite = userFavoriteTableAdapter.GetUserFavorite(userId, motionId, 0);
 			dBCommon.Close();
-			result = ((userFavorite != null) ? true : false);
+			result = userFavorite != null;
 			return result;
 		}
 
 		private bool IsDownLoad(string motionId)
 		{
 			bool result = false;
-			UserContentInfo userContent = default(UserContentInfo);
+			UserContentInfo userContent = null;
 			string userIds = "Common','" + LoginUserManager.getInstance().getUserId();
 			DBCommon dBCommon = new DBCommon();
 			dBCommon.Open();
@@ -898,10 +894,8 @@ namespace UI
 
 		private void motionView1_motionViewClick(object sender, MotionView.MotionViewEventArgs e)
 		{
-			MotionInfo motionInfo = new MotionInfo();
-			motionInfo = e.motionInfo;
+			MotionInfo motionInfo = e.motionInfo;
 			int motionIndex = e.motionIndex;
-			string id = motionInfo.id;
 			markedCharacter = motionInfo.characterId;
 			string userId = LoginUserManager.getInstance().getUserId();
 			if (motionInfo.isFavBtn)
@@ -1008,9 +1002,7 @@ namespace UI
 			formPoint = new System.Drawing.Point(0, 0);
 			if (e.Button == MouseButtons.Left)
 			{
-				int x = -e.X;
-				int y = -e.Y;
-				formPoint = new System.Drawing.Point(x, y);
+				formPoint = new System.Drawing.Point(-e.X, -e.Y);
 				formMove = true;
 			}
 		}
