@@ -78,7 +78,7 @@ namespace UI
 
 		private Label label1;
 
-		private int lngWhichTab = TAB_NEW;
+		private int whichTab = TAB_NEW;
 
 		private List<CharacterInfo> characterList = new List<CharacterInfo>();
 
@@ -100,7 +100,7 @@ namespace UI
 		{
 			charactersView1.Init();
 			motionView1.Init();
-			markedTab = lngWhichTab;
+			markedTab = whichTab;
 			RefreshView();
 		}
 
@@ -242,7 +242,7 @@ namespace UI
 			}
 			if (characterLists.Count == 0 && motionLists.Count == 0)
 			{
-				switch (lngWhichTab)
+				switch (whichTab)
 				{
 				case TAB_NEW:
 					nextTab = TAB_FAVORITED;
@@ -255,7 +255,7 @@ namespace UI
 				case TAB_ALL:
 					return false;
 				}
-				lngWhichTab = nextTab;
+				whichTab = nextTab;
 			}
 			else
 			{
@@ -270,7 +270,7 @@ namespace UI
 			RefreshData(tab, DATA_TYPE_CHARACTER, null);
 			while (SwitchTab(characterList, motionList))
 			{
-				RefreshData(lngWhichTab, DATA_TYPE_CHARACTER, null);
+				RefreshData(whichTab, DATA_TYPE_CHARACTER, null);
 			}
 			characterView.Clear();
 			if (characterList != null)
@@ -282,7 +282,7 @@ namespace UI
 		private void AddMotionItem(MotionView motionView, List<MotionInfo> list, int tab, string characterId)
 		{
 			string userId = LoginUserManager.getInstance().getUserId();
-			RefreshData(lngWhichTab, DATA_TYPE_MOTION, characterId);
+			RefreshData(whichTab, DATA_TYPE_MOTION, characterId);
 			SetMotionState(motionList);
 			FillMotionView(motionList);
 		}
@@ -428,12 +428,12 @@ namespace UI
 		private void RefreshView()
 		{
 			bool sameTab = false;
-			if (lngWhichTab != markedTab)
+			if (whichTab != markedTab)
 			{
 				sameTab = false;
-				markedTab = lngWhichTab;
+				markedTab = whichTab;
 			}
-			else if (lngWhichTab == markedTab)
+			else if (whichTab == markedTab)
 			{
 				sameTab = true;
 			}
@@ -466,11 +466,11 @@ namespace UI
 		private void Refresh(string characterId)
 		{
 			SetTabState();
-			AddCharacterItem(charactersView1, characterList, lngWhichTab);
+			AddCharacterItem(charactersView1, characterList, whichTab);
 			if (characterList != null && characterList.Count != 0)
 			{
 				string userId = LoginUserManager.getInstance().getUserId();
-				RefreshData(lngWhichTab, DATA_TYPE_MOTION, characterId);
+				RefreshData(whichTab, DATA_TYPE_MOTION, characterId);
 				SetMotionState(motionList);
 				motionView1.Clear();
 				pageControl.ItemCount = motionList.Count;
@@ -488,7 +488,7 @@ namespace UI
 		private void SetTabState()
 		{
 			string userId = LoginUserManager.getInstance().getUserId();
-			switch (lngWhichTab)
+			switch (whichTab)
 			{
 			case TAB_NEW:
 				lblNew.Checked = true;
@@ -515,8 +515,8 @@ namespace UI
 		private void ReSetMotions(string characterId)
 		{
 			SetTabState();
-			AddCharacterItem(charactersView1, characterList, lngWhichTab);
-			AddMotionItem(motionView1, motionList, lngWhichTab, characterId);
+			AddCharacterItem(charactersView1, characterList, whichTab);
+			AddMotionItem(motionView1, motionList, whichTab, characterId);
 		}
 
 		private void ChangeCursorState(bool isBusy)
@@ -885,7 +885,7 @@ namespace UI
 		{
 			CharacterInfo characterInfo = e.characterInfo;
 			markedCharacter = characterInfo.id;
-			AddMotionItem(motionView1, motionList, lngWhichTab, characterInfo.id);
+			AddMotionItem(motionView1, motionList, whichTab, characterInfo.id);
 			motionView1.Clear();
 			pageControl.ItemCount = motionList.Count;
 			pageControl.PageItemCount = PAGE_ITEM_COUNT;
@@ -943,7 +943,7 @@ namespace UI
 			if (!lblFavorited.Checked)
 			{
 				lblFavorited.Checked = true;
-				lngWhichTab = TAB_FAVORITED;
+				whichTab = TAB_FAVORITED;
 				RefreshView();
 			}
 		}
@@ -953,7 +953,7 @@ namespace UI
 			if (!lblNew.Checked)
 			{
 				lblNew.Checked = true;
-				lngWhichTab = TAB_NEW;
+				whichTab = TAB_NEW;
 				RefreshView();
 			}
 		}
@@ -963,7 +963,7 @@ namespace UI
 			if (!lblBuy.Checked)
 			{
 				lblBuy.Checked = true;
-				lngWhichTab = TAB_BUY;
+				whichTab = TAB_BUY;
 				RefreshView();
 			}
 		}
@@ -973,7 +973,7 @@ namespace UI
 			if (!lblAll.Checked)
 			{
 				lblAll.Checked = true;
-				lngWhichTab = TAB_ALL;
+				whichTab = TAB_ALL;
 				RefreshView();
 			}
 		}
