@@ -279,16 +279,16 @@ namespace UI
                 }
 
                 this.ShowProgress();
-                // obj[0] starts as E008 and WaitCallback replaces it with ExportAnime's result. An
+                // parameters[0] starts as E008 and WaitCallback replaces it with ExportAnime's result. An
                 // empty string means success, so if the callback never writes, the export counts
                 // as failed.
-                object[] obj = { MessageService.MessageOutput.E008, export };
-                this.StartWaitCallback(WaitCallback, obj);
+                object[] parameters = { MessageService.MessageOutput.E008, export };
+                this.StartWaitCallback(WaitCallback, parameters);
                 this.HideProgress();
 
                 // This read assumes StartWaitCallback returns only after WaitCallback has
                 // finished.
-                string result = obj[0].ToString();
+                string result = parameters[0].ToString();
                 if (string.IsNullOrEmpty(result))
                 {
                     this.Close();
@@ -305,9 +305,9 @@ namespace UI
         {
             // state is the two-slot array built in btnExport_Click: [0] carries the result out,
             // [1] carries the export parameters in.
-            object[] obj = (object[])state;
-            Services.Manager.AnimeManager.ExportParameter export = (Services.Manager.AnimeManager.ExportParameter)obj[1];
-            obj[0] = Services.Manager.AnimeManager.GetInstance().ExportAnime(export);
+            object[] parameters = (object[])state;
+            Services.Manager.AnimeManager.ExportParameter export = (Services.Manager.AnimeManager.ExportParameter)parameters[1];
+            parameters[0] = Services.Manager.AnimeManager.GetInstance().ExportAnime(export);
         }
 
         /// <summary>
