@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using UI.Properties;
 using UserControls;
 using Util;
+using Services.Manager;
 
 namespace UI
 {
@@ -365,10 +366,10 @@ namespace UI
 
             FormControlsSetting.SetFormControls(this, this.Name + ".xml");
 
-            skbWidth.Maximum = 300;
-            skbWidth.Minimum = 50;
-            skbHeight.Maximum = 200;
-            skbHeight.Minimum = 50;
+            skbWidth.Maximum = AnimeManager.MAX_WIDTH;
+            skbWidth.Minimum = AnimeManager.MIN_WIDTH;
+            skbHeight.Maximum = AnimeManager.MAX_HEIGHT;
+            skbHeight.Minimum = AnimeManager.MIN_HEIGHT;
             skbZoom.Maximum = MAX_ZOOM;
             skbAngle.Maximum = INIT_ANGLE;
             // Sliders stay disabled until a picture is loaded.
@@ -397,11 +398,11 @@ namespace UI
             imageInfo.height = imageInfo.bitmap.Height;
             imageInfo.zoomScale = 1;
 
-            rangeInfo.width = 300;
-            rangeInfo.height = 200;
+            rangeInfo.width = AnimeManager.MAX_WIDTH;
+            rangeInfo.height = AnimeManager.MAX_HEIGHT;
             // Centres the default 300x200 frame, e.g. (324 - 300) / 2 = 12.
-            rangeInfo.leftTopX = (picBackgroundImage.Width - 300) / 2;
-            rangeInfo.leftTopY = (picBackgroundImage.Height - 200) / 2;
+            rangeInfo.leftTopX = (picBackgroundImage.Width - AnimeManager.MAX_WIDTH) / 2;
+            rangeInfo.leftTopY = (picBackgroundImage.Height - AnimeManager.MAX_HEIGHT) / 2;
 
             skbWidth.Value = skbWidth.Maximum;
             skbHeight.Value = skbHeight.Maximum;
@@ -418,7 +419,7 @@ namespace UI
 
             // Lowest zoom keeps the zoomed picture about 50 px on its larger-ratio side, e.g.
             // 1000x400 gives max(0.05, 0.125) = 12%. Pictures under 50 px are held at 100%.
-            float endRatio = Math.Max((float)(50) / imageInfo.width, (float)(50) / imageInfo.height);
+            float endRatio = Math.Max((float)AnimeManager.MIN_WIDTH / imageInfo.width, (float)AnimeManager.MIN_HEIGHT / imageInfo.height);
             if (endRatio > 1)
             {
                 endRatio = 1;
