@@ -119,9 +119,9 @@ namespace UI
         /// <param name="state">パラメータ</param>
         protected void StartWaitCallback(WaitCallbackDelegate method, object state)
         {
-            Thread threadIdel = new Thread(new ParameterizedThreadStart(method.Invoke));
+            Thread workThread = new Thread(new ParameterizedThreadStart(method.Invoke));
             mForm = new ProgressForm();
-            mForm.thread = threadIdel;
+            mForm.thread = workThread;
             mForm.objParam = state;
             mForm.ShowDialog(this);
             mForm.Dispose();
