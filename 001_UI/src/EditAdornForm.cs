@@ -409,13 +409,13 @@ namespace UI
 
         private AdornInfo FetchAdorn(string adornId)
         {
-            AdornInfo Info = new AdornInfo();
+            AdornInfo adornInfo = new AdornInfo();
             DBCommon db = new DBCommon();
             db.Open();
             AdornTableAdapter adorn = new AdornTableAdapter(db);
-            Info = adorn.GetAdorn(adornId);
+            adornInfo = adorn.GetAdorn(adornId);
             db.Close();
-            return Info;
+            return adornInfo;
         }
 
         private bool DownLoadProcess(DataManager.Bean.AdornInfo mInfo, int index)
