@@ -1139,7 +1139,7 @@ namespace UI
 				pnlEdit.Visible = true;
 				//編集リストの初期化/
 				//変形÷素材÷音楽以外は利用不可
-				if (1 == Manager.GetAnime().type)
+				if (Info.AnimeInfo.TYPE_AVA == Manager.GetAnime().type)
 				{
 					//顔の編集と背景の編集はエフェクト
 					this.lblFace.Enabled = false;
