@@ -180,7 +180,7 @@ namespace UI
 				{
 					if (!userId.Equals("Common"))
 					{
-						characterList = editMotionFormService.GetFavoriteCharacterList(userId, 0);
+						characterList = editMotionFormService.GetFavoriteCharacterList(userId, UserFavoriteTableAdapter.TYPE_MOTION);
 					}
 				}
 				else if (type == DATA_TYPE_MOTION && !userId.Equals("Common"))
@@ -391,7 +391,7 @@ namespace UI
 			DBCommon dBCommon = new DBCommon();
 			dBCommon.Open();
 			UserFavoriteTableAdapter userFavoriteTableAdapter = new UserFavoriteTableAdapter(dBCommon);
-			userFavorite = userFavoriteTableAdapter.GetUserFavorite(userId, motionId, 0);
+			userFavorite = userFavoriteTableAdapter.GetUserFavorite(userId, motionId, UserFavoriteTableAdapter.TYPE_MOTION);
 			dBCommon.Close();
 			result = userFavorite != null;
 			return result;
