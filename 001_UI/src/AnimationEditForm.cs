@@ -72,7 +72,7 @@ namespace UI
         private Panel pnlAdorn = null;
         private Panel pnlBackGroundImage = null;
         private Panel pnlBackGroundMusic = null;
-        private Panel pnlSepcialEffect = null;
+        private Panel pnlSpecialEffect = null;
         private Panel pnlReviseSize = null;
         private Panel pnlRecordLocus = null;
         private Panel pnlRecordVoice = null;
@@ -151,9 +151,9 @@ namespace UI
 			pnlBackGroundMusic.Location = pnlModel.Location;
 			pnlBackGroundMusic.Visible = false;
 
-			pnlSepcialEffect = (Panel)specialEffectForm.Controls["pnlSpecialEffect"];
-			pnlSepcialEffect.Location = pnlModel.Location;
-			pnlSepcialEffect.Visible = false;
+			pnlSpecialEffect = (Panel)specialEffectForm.Controls["pnlSpecialEffect"];
+			pnlSpecialEffect.Location = pnlModel.Location;
+			pnlSpecialEffect.Visible = false;
 
 			pnlReviseSize = (Panel)reviseSizeForm.Controls["pnlReviseSize"];
 			pnlReviseSize.Location = pnlModel.Location;
@@ -196,7 +196,7 @@ namespace UI
 			this.Controls.Add(pnlAdorn);
 			this.Controls.Add(pnlBackGroundImage);
 			this.Controls.Add(pnlBackGroundMusic);
-			this.Controls.Add(pnlSepcialEffect);
+			this.Controls.Add(pnlSpecialEffect);
 			this.Controls.Add(pnlReviseSize);
 			this.Controls.Add(pnlRecordLocus);
 			this.Controls.Add(pnlRecordVoice);
@@ -932,9 +932,9 @@ namespace UI
 			{
 				pnlBackGroundMusic.Visible=false;
 			}
-			if(pnlSepcialEffect.Visible==true&&!pnlName.Equals(pnlSepcialEffect.Name))
+			if(pnlSpecialEffect.Visible==true&&!pnlName.Equals(pnlSpecialEffect.Name))
 			{
-				pnlSepcialEffect.Visible=false;
+				pnlSpecialEffect.Visible=false;
 			}
 			if(pnlReviseSize.Visible==true&&!pnlName.Equals(pnlReviseSize.Name))
 			{
@@ -1241,9 +1241,9 @@ namespace UI
 					break;
 				case 5:
 					//いらないパネルの非表示処理
-					setPnlStatus(pnlSepcialEffect.Name);
+					setPnlStatus(pnlSpecialEffect.Name);
 					//つかうパネルのパネルフォーム設定
-					pnlSepcialEffect.Visible = true;
+					pnlSpecialEffect.Visible = true;
 					//パネルシステムプログラム
 					specialEffectForm.FormLoad();
 					//フォームのタイトル・パネルの設定
