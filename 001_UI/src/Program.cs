@@ -34,7 +34,7 @@ namespace UI
         private const string UNINSTALL = "uninstall";
         private const string UPDATE = "update";
 
-        private const int WS_SHOWNORMOL = 1;
+        private const int SW_SHOWNORMAL = 1;
 
         private Thread thread;
 
@@ -439,7 +439,7 @@ namespace UI
         public static void HandleRunningInstace(Process process)
         {
             // Passing 1 shows the window normally, which also restores it when it is minimized.
-            ShowWindowAsync(process.MainWindowHandle, WS_SHOWNORMOL);
+            ShowWindowAsync(process.MainWindowHandle, SW_SHOWNORMAL);
             SetForegroundWindow(process.MainWindowHandle);
         }
     }
