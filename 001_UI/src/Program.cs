@@ -60,7 +60,7 @@ namespace UI
             {
                 if (instance != null)
                 {
-                    HandleRunningInstace(instance);
+                    HandleRunningInstance(instance);
                     return;
                 }
                 // update service starts
@@ -91,7 +91,7 @@ namespace UI
             {
                 if (instance != null)
                 {
-                    HandleRunningInstace(instance);
+                    HandleRunningInstance(instance);
                     return;
                 }
 
@@ -436,7 +436,7 @@ namespace UI
             }
         }
 
-        public static void HandleRunningInstace(Process process)
+        public static void HandleRunningInstance(Process process)
         {
             // Passing 1 shows the window normally, which also restores it when it is minimized.
             ShowWindowAsync(process.MainWindowHandle, SW_SHOWNORMAL);
