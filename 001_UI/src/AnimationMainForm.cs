@@ -51,7 +51,7 @@ namespace UI
 
         public static AnimationMainForm thisForm;
 
-        public static Control LoginGroug
+        public static Control LoginGroup
         {
             get
             {
