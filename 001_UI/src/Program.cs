@@ -180,14 +180,14 @@ namespace UI
                         appVer = vInfo.version;
                     }
                 }
-                string[] obj = new string[] { appVer, Constants.CLIENT_COMMON };
+                string[] downloadArgs = new string[] { appVer, Constants.CLIENT_COMMON };
 
                 thread = new Thread(new ParameterizedThreadStart(DownloadContent));
-                thread.Start(obj);
+                thread.Start(downloadArgs);
             }
-            catch (Exception exx)
+            catch (Exception ex)
             {
-                MessageBox.Show(exx.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -203,8 +203,8 @@ namespace UI
 
         public void DownloadContent(Object obj)
         {
-            var list = (string[])obj;
-            string errorInfo = HttpServiceManager.GetDiffVersionList(list[0], list[1], ref newVersion, ref characterVersionList, ref adornVersionList);
+            var downloadArgs = (string[])obj;
+            string errorInfo = HttpServiceManager.GetDiffVersionList(downloadArgs[0], downloadArgs[1], ref newVersion, ref characterVersionList, ref adornVersionList);
             // Content is downloaded only when the server reports no error and returns a new
             // version.
             if ((errorInfo == "") && (newVersion != ""))
