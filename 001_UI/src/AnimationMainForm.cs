@@ -692,18 +692,18 @@ namespace UI
 
                 int intRet = Manager.SetAnime(animeInfo);
 
-                if (intRet == 1)
+                if (intRet == AnimeManager.RTN_FILE_ERROR)
                 {
                     strResult = MessageOutput.E002;
                     MessageOutput.ShowDialog(this, strResult);
                     return false;
                 }
-                if (intRet == 2)
+                if (intRet == AnimeManager.RTN_VERSION_ERROR)
                 {
                     strResult = MessageOutput.W014;
                     MessageOutput.ShowDialog(this, strResult);
                 }
-                if (intRet == 3)
+                if (intRet == AnimeManager.RTN_FACE_NOT_EXIST)
                 {
                     strResult = MessageOutput.W015;
                     MessageOutput.ShowDialog(this, strResult);

@@ -227,7 +227,7 @@ namespace UI
             // Playback stops whether or not a draft was saved.
             Manager.Stop();
 
-            Manager.SetTouchKubun(0);
+            Manager.SetTouchKubun(AnimeManager.T_NONE);
             // This dialog closes first, so the editor can be closed or re-activated afterwards.
             this.Close();
 

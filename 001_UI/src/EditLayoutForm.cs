@@ -4,6 +4,7 @@ using System.Drawing;
 
 using Util;
 using Info;
+using Services.Manager;
 
 namespace UI
 {
@@ -60,7 +61,7 @@ namespace UI
 
             // The layer code is set before the slider is changed. Any ValueChanged raised below
             // then writes to this layer, not the one selected before.
-            Manager.SetTouchKubun(1);
+            Manager.SetTouchKubun(AnimeManager.T_ANIME);
             skbZoom.Enable = true;
             skbZoom.LockLayout(true);
             skbZoom.Maximum = (int)(maxP_W * MULTIPLE);
@@ -94,7 +95,7 @@ namespace UI
             float maxBG_W = Math.Min(300f / bg.Width, 200f / bg.Height);
             float minBG_W = Math.Max(50f / bg.Width, 50f / bg.Height);
 
-            Manager.SetTouchKubun(2);
+            Manager.SetTouchKubun(AnimeManager.T_BGROUND);
             skbZoom.Enable = true;
             skbZoom.LockLayout(true);
             skbZoom.Maximum = (int)(maxBG_W * MULTIPLE);
@@ -124,7 +125,7 @@ namespace UI
             float maxD_W = Math.Min(300f / bg.Width, 200f / bg.Height);
             float minD_W = Math.Max(50f / bg.Width, 50f / bg.Height);
 
-            Manager.SetTouchKubun(3);
+            Manager.SetTouchKubun(AnimeManager.T_ADORN);
             skbZoom.Enable = true;
             skbZoom.LockLayout(true);
             skbZoom.Maximum = (int)(maxD_W * MULTIPLE);
@@ -186,17 +187,17 @@ namespace UI
             int touchKubun = Manager.GetTouchKubun();
             AnimeInfo animeInfo = Manager.GetAnime();
             //人体
-            if (1 == touchKubun)
+            if (AnimeManager.T_ANIME == touchKubun)
             {
                 animeInfo.motion.scale = skbZoom.Value / MULTIPLE;
             }
             //背景
-            else if (2 == touchKubun)
+            else if (AnimeManager.T_BGROUND == touchKubun)
             {
                 animeInfo.bgImage.scale = skbZoom.Value / MULTIPLE;
             }
             //かざり
-            else if (3 == touchKubun)
+            else if (AnimeManager.T_ADORN == touchKubun)
             {
                 animeInfo.adorn.scale = skbZoom.Value / MULTIPLE;
             }

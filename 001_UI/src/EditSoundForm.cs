@@ -153,11 +153,11 @@ namespace UI
             }
             picStopRecord.Visible = false;
             picStartRecord.Visible = true;
-            // Only exist "1" counts as a stored sound. While GetState() is 1, the stop-preview
-            // button replaces preview.
+            // Only exist "1" counts as a stored sound. While GetState() is STATE_PLAY, the
+            // stop-preview button replaces preview.
             if ("1".Equals(Manager.GetSound().exist))
             {
-                if (Manager.GetState() == 1)
+                if (Manager.GetState() == AnimeManager.STATE_PLAY)
                 {
                     picPreview.Visible = false;
                     picPreviewStop.Visible = true;
