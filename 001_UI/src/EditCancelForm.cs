@@ -7,6 +7,7 @@ using Util;
 using UserControls;
 using ButtonLabel = UserControls.ButtonLabel;
 using Services.Manager;
+using Info;
 using MessageService;
 
 namespace UI
@@ -195,7 +196,7 @@ namespace UI
             // In edit mode with anime type 1 there is no draft option, so chkDraft stays unchecked
             // and saving never happens. The description image is swapped and moved down 40 pixels
             // into the freed space.
-            if (AnimationEditForm.CommonAnimationEditForm.isEdit && 1 == AnimeManager.GetInstance().GetAnime().type)
+            if (AnimationEditForm.CommonAnimationEditForm.isEdit && AnimeInfo.TYPE_AVA == AnimeManager.GetInstance().GetAnime().type)
             {
                 lblSavaAsDraft.Visible = false;
                 chkDraft.Visible = false;
@@ -215,7 +216,7 @@ namespace UI
                 string time = System.DateTime.Now.ToString("yyyyMMddHHmmss");
 
                 ArrayList list = new ArrayList();
-                list.Add(0);
+                list.Add(AnimeInfo.TYPE_WK);
                 // The editor's result becomes OK only when saving succeeds. A failed save still
                 // falls through to stop and close below.
                 if (Manager.Save(list, time))
