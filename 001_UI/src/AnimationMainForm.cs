@@ -637,7 +637,6 @@ namespace UI
                 }
                 else if (formName == FormName.SYSTME_OPTIONS)
                 {
-                    string FilePath = System.Windows.Forms.Application.ExecutablePath;
                     if (!mService.AutoRunSet(Application.ExecutablePath, UI.Properties.Settings.Default.IsChkAutoRun))
                     {
                         UI.Properties.Settings.Default.IsChkAutoRun = false;
@@ -750,8 +749,7 @@ namespace UI
                 {
                     return;
                 }
-                bool bl = mService.DeleteLocalAnimeList(localAnimeInfo);
-                if (bl)
+                if (mService.DeleteLocalAnimeList(localAnimeInfo))
                 {
                     //删除listLocalAnime
                     listLocalAnime.Remove(animationItemsView1.SelectedItem.AnimeInfo);

@@ -58,9 +58,7 @@ namespace UI
             for (int i = 1; i < effId.Length; i++)
             {
                 effect = new PictureBox();
-                Bitmap img = Factory.EffectFactory.GetBitmap(i);
-
-                effect.Image = img;
+                effect.Image = Factory.EffectFactory.GetBitmap(i);
                 effect.SizeMode = PictureBoxSizeMode.AutoSize; //原寸大に表示
                 effect.Name = PREFIX_EFFECT + i;
                 effect.Location = point;

@@ -159,9 +159,7 @@ namespace UI
         //刷新头像组件显示图片
         private void RefreshFacePictureBox()
         {
-            List<FaceInfo> faceList = new List<FaceInfo>();
-
-            faceList = this.faceEditService.GetListFaceInfo();
+            List<FaceInfo> faceList = this.faceEditService.GetListFaceInfo();
             if (faceList != null)
             {
                 FaceInfo[] faceArray = faceList.ToArray();

@@ -367,8 +367,7 @@ namespace UI
         }
         private void lblSaveAnimation_Click(object sender, System.EventArgs e)
         {
-            bool result = SaveAnimation();
-            if (result)
+            if (SaveAnimation())
             {
                 AnimationEditForm.CommonAnimationEditForm.DialogResult = DialogResult.OK;
                 AnimationEditForm.CommonAnimationEditForm.Close();

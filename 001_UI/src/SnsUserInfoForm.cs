@@ -335,8 +335,7 @@ namespace UI
             // the result is 6. text must not be null.
             int byteLengthFull = (Encoding.UTF8.GetByteCount(text) - Encoding.ASCII.GetByteCount(text)) / 2;
             int byteLengthHalf = Encoding.ASCII.GetByteCount(text) - byteLengthFull;
-            int result = byteLengthFull * 2 + byteLengthHalf;
-            return result;
+            return byteLengthFull * 2 + byteLengthHalf;
         }
 
         /// <summary> 
