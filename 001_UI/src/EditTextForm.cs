@@ -233,7 +233,7 @@ namespace UI
 		{
             if ((Manager.GetAnime() == null) || (Manager.GetAnime().text == null) || string.IsNullOrEmpty(Manager.GetAnime().text.id))
             {
-                clickedInfo.id = TextFactory.TEXT_DEFAULT.ToString();
+                clickedInfo.id = TextFactory.TEXT_DEFAULT;
 				clickedInfo.path = string.Empty;
 			}
 			if (e.infoArg.path != clickedInfo.path)
