@@ -121,9 +121,9 @@ namespace UI
                 }
             }
 
-            Bitmap bg = animeInfo.adorn.image;
-            float maxD_W = Math.Min(300f / bg.Width, 200f / bg.Height);
-            float minD_W = Math.Max(50f / bg.Width, 50f / bg.Height);
+            Bitmap adornImage = animeInfo.adorn.image;
+            float maxD_W = Math.Min(300f / adornImage.Width, 200f / adornImage.Height);
+            float minD_W = Math.Max(50f / adornImage.Width, 50f / adornImage.Height);
 
             Manager.SetTouchKubun(AnimeManager.T_ADORN);
             skbZoom.Enable = true;
@@ -151,12 +151,12 @@ namespace UI
                 }
             }
 
-            Bitmap bg = animeInfo.text.image;
+            Bitmap textImage = animeInfo.text.image;
             // Unlike the other layers, these bounds are multiplied by the current text scale. They
             // depend on the scale at the moment the button is pressed. For 150x50 at scale 1.5:
             // max = min(2, 4) × 1.5 = 3.0 (3000).
-            float maxD_W = Math.Min(300f / bg.Width * animeInfo.text.scale, 200f / bg.Height * animeInfo.text.scale);
-            float minD_W = Math.Max(50f / bg.Width * animeInfo.text.scale, 50f / bg.Height * animeInfo.text.scale);
+            float maxD_W = Math.Min(300f / textImage.Width * animeInfo.text.scale, 200f / textImage.Height * animeInfo.text.scale);
+            float minD_W = Math.Max(50f / textImage.Width * animeInfo.text.scale, 50f / textImage.Height * animeInfo.text.scale);
 
             Manager.SetTouchKubun(6);
             skbZoom.Enable = true;
