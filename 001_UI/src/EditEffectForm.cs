@@ -52,10 +52,10 @@ namespace UI
         private void SetBackgroundEffect()
         {
             PictureBox effect;
-            int[] effId = Factory.EffectFactory.GetEffects();
+            int[] effIds = Factory.EffectFactory.GetEffects();
             Point point = new Point(30, 123);
-            // The index i is the effect id. effId is used only for its length.
-            for (int i = 1; i < effId.Length; i++)
+            // The index i is the effect id. effIds is used only for its length.
+            for (int i = 1; i < effIds.Length; i++)
             {
                 effect = new PictureBox();
                 effect.Image = Factory.EffectFactory.GetBitmap(i);
