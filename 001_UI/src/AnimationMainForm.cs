@@ -165,16 +165,16 @@ namespace UI
                 {
                     for (int i = 0; i < loginInfoList.Count; i++)
                     {
-                        UserComboxItem items = new UserComboxItem();
-                        items.userId = loginInfoList[i].userId;
-                        items.password = loginInfoList[i].password;
-                        items.autoLogin = loginInfoList[i].autoLogin;
+                        UserComboxItem item = new UserComboxItem();
+                        item.userId = loginInfoList[i].userId;
+                        item.password = loginInfoList[i].password;
+                        item.autoLogin = loginInfoList[i].autoLogin;
                         if (0 == i)
                         {
-                            SetAutoLoginInfo(items);
+                            SetAutoLoginInfo(item);
                         }
 
-                        cmbUserId.Items.Add(items);
+                        cmbUserId.Items.Add(item);
                     }
                 }
             }
