@@ -683,8 +683,8 @@ namespace UI
 		{
 			EditMotionFormService editMotionFormService = new EditMotionFormService();
 			string userId = LoginUserManager.getInstance().getUserId();
-			int num = -1;
-			int num2 = 1;
+			int notInserted = -1;
+			int inserted = 1;
 			if (characterList == null || characterList.Length <= 0)
 			{
 				return;
@@ -698,27 +698,27 @@ namespace UI
 				}
 				string savePath = Config.GetConfig().GetCharacterPath(userId) + apiCharacterInfo.characterId + "\\" + apiCharacterInfo.characterId + ".png";
 				string savePath2 = Config.GetConfig().GetCharacterPath(userId) + apiCharacterInfo.characterId + "\\" + apiCharacterInfo.motionId + ".png";
-				apiCharacterInfo.characterInsertFlag = num;
-				apiCharacterInfo.motionInsertFlag = num;
+				apiCharacterInfo.characterInsertFlag = notInserted;
+				apiCharacterInfo.motionInsertFlag = notInserted;
 				CharacterInfo character = editMotionFormService.GetCharacter(apiCharacterInfo.characterId);
 				MotionInfo motionInfo = new MotionInfo();
 				if (character == null)
 				{
-					apiCharacterInfo.characterInsertFlag = num;
-					apiCharacterInfo.motionInsertFlag = num;
+					apiCharacterInfo.characterInsertFlag = notInserted;
+					apiCharacterInfo.motionInsertFlag = notInserted;
 				}
 				else
 				{
-					apiCharacterInfo.characterInsertFlag = num2;
+					apiCharacterInfo.characterInsertFlag = inserted;
 					apiCharacterInfo.characterSavePath = character.previewPath;
 					motionInfo = editMotionFormService.GetMotion(apiCharacterInfo.motionId);
 					if (motionInfo != null)
 					{
 						apiCharacterInfo.motionSavePath = motionInfo.previewPath;
-						apiCharacterInfo.motionInsertFlag = num2;
+						apiCharacterInfo.motionInsertFlag = inserted;
 					}
 				}
-				if (apiCharacterInfo.characterInsertFlag == num2 && apiCharacterInfo.motionInsertFlag == num2)
+				if (apiCharacterInfo.characterInsertFlag == inserted && apiCharacterInfo.motionInsertFlag == inserted)
 				{
 					UserContentInfo info = new UserContentInfo();
 					info.userId = userId;
@@ -731,45 +731,45 @@ namespace UI
 					editMotionFormService.InsertUserContentInfo(info);
 					continue;
 				}
-				if (apiCharacterInfo.characterInsertFlag != num2 && !string.IsNullOrEmpty(HttpServiceManager.DownLoad(apiCharacterInfo.characterImage, savePath)))
+				if (apiCharacterInfo.characterInsertFlag != inserted && !string.IsNullOrEmpty(HttpServiceManager.DownLoad(apiCharacterInfo.characterImage, savePath)))
 				{
 					break;
 				}
-				if (apiCharacterInfo.characterInsertFlag != num2)
+				if (apiCharacterInfo.characterInsertFlag != inserted)
 				{
-					CharacterInfo info2 = new CharacterInfo();
-					info2.id = apiCharacterInfo.characterId;
-					info2.name = apiCharacterInfo.characterName;
-					info2.previewPath = savePath;
-					info2.sortOrder = apiCharacterInfo.characterSortOrder;
-					editMotionFormService.InsertCharacterInfo(info2);
+					CharacterInfo newCharacter = new CharacterInfo();
+					newCharacter.id = apiCharacterInfo.characterId;
+					newCharacter.name = apiCharacterInfo.characterName;
+					newCharacter.previewPath = savePath;
+					newCharacter.sortOrder = apiCharacterInfo.characterSortOrder;
+					editMotionFormService.InsertCharacterInfo(newCharacter);
 				}
-				if (apiCharacterInfo.motionInsertFlag != num2 && !string.IsNullOrEmpty(HttpServiceManager.DownLoad(apiCharacterInfo.motionImage, savePath2)))
+				if (apiCharacterInfo.motionInsertFlag != inserted && !string.IsNullOrEmpty(HttpServiceManager.DownLoad(apiCharacterInfo.motionImage, savePath2)))
 				{
 					break;
 				}
-				if (apiCharacterInfo.motionInsertFlag != num2)
+				if (apiCharacterInfo.motionInsertFlag != inserted)
 				{
-					MotionInfo info3 = new MotionInfo();
-					info3.id = apiCharacterInfo.motionId;
-					info3.name = apiCharacterInfo.motionName;
-					info3.characterId = apiCharacterInfo.characterId;
-					info3.updateTime = DateTime.Now.Ticks;
-					info3.price = apiCharacterInfo.price;
-					info3.previewPath = savePath2;
-					info3.deadLine = apiCharacterInfo.deadLine;
-					info3.sortOrder = apiCharacterInfo.motionSortOrder;
-					editMotionFormService.InsertMotionInfo(info3);
+					MotionInfo newMotion = new MotionInfo();
+					newMotion.id = apiCharacterInfo.motionId;
+					newMotion.name = apiCharacterInfo.motionName;
+					newMotion.characterId = apiCharacterInfo.characterId;
+					newMotion.updateTime = DateTime.Now.Ticks;
+					newMotion.price = apiCharacterInfo.price;
+					newMotion.previewPath = savePath2;
+					newMotion.deadLine = apiCharacterInfo.deadLine;
+					newMotion.sortOrder = apiCharacterInfo.motionSortOrder;
+					editMotionFormService.InsertMotionInfo(newMotion);
 				}
-				UserContentInfo info4 = new UserContentInfo();
-				info4.userId = userId;
-				info4.type = 0;
-				info4.groupId = apiCharacterInfo.characterId;
-				info4.groupPreviewPath = savePath;
-				info4.id = apiCharacterInfo.motionId;
-				info4.previewPath = savePath2;
-				info4.remainTimes = apiCharacterInfo.remnant;
-				editMotionFormService.InsertUserContentInfo(info4);
+				UserContentInfo userContent = new UserContentInfo();
+				userContent.userId = userId;
+				userContent.type = 0;
+				userContent.groupId = apiCharacterInfo.characterId;
+				userContent.groupPreviewPath = savePath;
+				userContent.id = apiCharacterInfo.motionId;
+				userContent.previewPath = savePath2;
+				userContent.remainTimes = apiCharacterInfo.remnant;
+				editMotionFormService.InsertUserContentInfo(userContent);
 				RefreshView();
 			}
 		}
@@ -778,8 +778,8 @@ namespace UI
 		{
 			EditAdornFormService editAdornFormService = new EditAdornFormService();
 			string userId = LoginUserManager.getInstance().getUserId();
-			int num = -1;
-			int num2 = 1;
+			int notInserted = -1;
+			int inserted = 1;
 			if (adornList == null || adornList.Length <= 0)
 			{
 				return;
@@ -793,27 +793,27 @@ namespace UI
 				}
 				string savePath = Config.GetConfig().GetAdornPath(userId) + apiAdornInfo.adorngroupId + "\\" + apiAdornInfo.adorngroupId + ".png";
 				string savePath2 = Config.GetConfig().GetAdornPath(userId) + apiAdornInfo.adorngroupId + "\\" + apiAdornInfo.adornId + ".png";
-				apiAdornInfo.adornGroupInsertFlag = num;
-				apiAdornInfo.adornInsertFlag = num;
+				apiAdornInfo.adornGroupInsertFlag = notInserted;
+				apiAdornInfo.adornInsertFlag = notInserted;
 				AdornGroupInfo adornGroup = editAdornFormService.GetAdornGroup(apiAdornInfo.adorngroupId);
 				AdornInfo adornInfo = new AdornInfo();
 				if (adornGroup == null)
 				{
-					apiAdornInfo.adornGroupInsertFlag = num;
-					apiAdornInfo.adornInsertFlag = num;
+					apiAdornInfo.adornGroupInsertFlag = notInserted;
+					apiAdornInfo.adornInsertFlag = notInserted;
 				}
 				else
 				{
-					apiAdornInfo.adornGroupInsertFlag = num2;
+					apiAdornInfo.adornGroupInsertFlag = inserted;
 					apiAdornInfo.adornGroupSavePath = adornGroup.previewPath;
 					adornInfo = editAdornFormService.GetAdorn(apiAdornInfo.adornId);
 					if (adornInfo != null)
 					{
 						apiAdornInfo.adornSavePath = adornInfo.previewPath;
-						apiAdornInfo.adornInsertFlag = num2;
+						apiAdornInfo.adornInsertFlag = inserted;
 					}
 				}
-				if (apiAdornInfo.adornGroupInsertFlag == num2 && apiAdornInfo.adornInsertFlag == num2)
+				if (apiAdornInfo.adornGroupInsertFlag == inserted && apiAdornInfo.adornInsertFlag == inserted)
 				{
 					UserContentInfo info = new UserContentInfo();
 					info.userId = userId;
@@ -826,45 +826,45 @@ namespace UI
 					editAdornFormService.InsertUserContentInfo(info);
 					continue;
 				}
-				if (apiAdornInfo.adornGroupInsertFlag != num2 && !string.IsNullOrEmpty(HttpServiceManager.DownLoad(apiAdornInfo.adornGroupImage, savePath)))
+				if (apiAdornInfo.adornGroupInsertFlag != inserted && !string.IsNullOrEmpty(HttpServiceManager.DownLoad(apiAdornInfo.adornGroupImage, savePath)))
 				{
 					break;
 				}
-				if (apiAdornInfo.adornGroupInsertFlag != num2)
+				if (apiAdornInfo.adornGroupInsertFlag != inserted)
 				{
-					AdornGroupInfo info2 = new AdornGroupInfo();
-					info2.id = apiAdornInfo.adorngroupId;
-					info2.name = apiAdornInfo.adorngroupName;
-					info2.previewPath = savePath;
-					info2.sortOrder = apiAdornInfo.adorngroupSortOrder;
-					editAdornFormService.InsertAdornGroupInfo(info2);
+					AdornGroupInfo newAdornGroup = new AdornGroupInfo();
+					newAdornGroup.id = apiAdornInfo.adorngroupId;
+					newAdornGroup.name = apiAdornInfo.adorngroupName;
+					newAdornGroup.previewPath = savePath;
+					newAdornGroup.sortOrder = apiAdornInfo.adorngroupSortOrder;
+					editAdornFormService.InsertAdornGroupInfo(newAdornGroup);
 				}
-				if (apiAdornInfo.adornInsertFlag != num2 && !string.IsNullOrEmpty(HttpServiceManager.DownLoad(apiAdornInfo.adornImage, savePath2)))
+				if (apiAdornInfo.adornInsertFlag != inserted && !string.IsNullOrEmpty(HttpServiceManager.DownLoad(apiAdornInfo.adornImage, savePath2)))
 				{
 					break;
 				}
-				if (apiAdornInfo.adornInsertFlag != num2)
+				if (apiAdornInfo.adornInsertFlag != inserted)
 				{
-					AdornInfo info3 = new AdornInfo();
-					info3.id = apiAdornInfo.adornId;
-					info3.name = apiAdornInfo.adornName;
-					info3.adornGroupId = apiAdornInfo.adorngroupId;
-					info3.updateTime = DateTime.Now.Ticks;
-					info3.price = apiAdornInfo.price;
-					info3.previewPath = savePath2;
-					info3.deadLine = apiAdornInfo.deadLine;
-					info3.sortOrder = apiAdornInfo.adornSortOrder;
-					editAdornFormService.InsertAdornInfo(info3);
+					AdornInfo newAdorn = new AdornInfo();
+					newAdorn.id = apiAdornInfo.adornId;
+					newAdorn.name = apiAdornInfo.adornName;
+					newAdorn.adornGroupId = apiAdornInfo.adorngroupId;
+					newAdorn.updateTime = DateTime.Now.Ticks;
+					newAdorn.price = apiAdornInfo.price;
+					newAdorn.previewPath = savePath2;
+					newAdorn.deadLine = apiAdornInfo.deadLine;
+					newAdorn.sortOrder = apiAdornInfo.adornSortOrder;
+					editAdornFormService.InsertAdornInfo(newAdorn);
 				}
-				UserContentInfo info4 = new UserContentInfo();
-				info4.userId = userId;
-				info4.type = 1;
-				info4.groupId = apiAdornInfo.adorngroupId;
-				info4.groupPreviewPath = savePath;
-				info4.id = apiAdornInfo.adornId;
-				info4.previewPath = savePath2;
-				info4.remainTimes = apiAdornInfo.remnant;
-				editAdornFormService.InsertUserContentInfo(info4);
+				UserContentInfo userContent = new UserContentInfo();
+				userContent.userId = userId;
+				userContent.type = 1;
+				userContent.groupId = apiAdornInfo.adorngroupId;
+				userContent.groupPreviewPath = savePath;
+				userContent.id = apiAdornInfo.adornId;
+				userContent.previewPath = savePath2;
+				userContent.remainTimes = apiAdornInfo.remnant;
+				editAdornFormService.InsertUserContentInfo(userContent);
 			}
 		}
 
